@@ -1,0 +1,72 @@
+using System;
+using System.Linq;
+using UnityEngine;
+
+/// <summary>
+/// The builders of the game's three scenes, "logo", "title" and "action", with the table of what
+/// only each scene knew.
+/// </summary>
+public static partial class Scenes
+{
+    public static readonly Type[] Logo = { typeof(_black_logo) };
+    public static readonly Type[] Title =
+    {
+        typeof(_master_title), typeof(_UI_title), typeof(_black_title), typeof(_option_title), typeof(_gengo_title),
+        typeof(_device_title), typeof(_storm_title), typeof(_tatsumaki_title), typeof(_yure_title), typeof(_press_start),
+        typeof(_karaoke), typeof(_mask_karaoke), typeof(_pizza_face), typeof(_bandaid), typeof(_keikoku_fps), typeof(_arrow),
+    };
+
+    public static void Register()
+    {
+        Player.RegisterScene("logo", BuildLogo);
+        Player.RegisterScene("title", BuildTitle);
+        Player.RegisterScene("action", BuildAction);
+    }
+
+    /// <summary>Every other component type of the game's scripts; menu cursors come from the table.</summary>
+    public static readonly Type[] Action = SceneBuilder.Components()
+        .Where(t => !Logo.Contains(t) && (!Title.Contains(t) || t == typeof(_arrow)) && t != typeof(_waku) && t != typeof(_waku_title)).ToArray();
+
+    static void BuildAction()
+    {
+        var b = new SceneBuilder(Action, "UI");
+        DayFlow(b);
+        PizzaMaking(b);
+        Drive(b);
+        b.Finish();
+    }
+
+    // The action scene's table, one part for each of its screens.
+    static partial void DayFlow(SceneBuilder b);
+    static partial void PizzaMaking(SceneBuilder b);
+    static partial void Drive(SceneBuilder b);
+
+    static void BuildLogo() => new SceneBuilder(Logo).Finish();
+
+    static void BuildTitle()
+    {
+        var b = new SceneBuilder(Title);
+        var master = b.Get<_master_title>();
+        var ui = b.Get<_UI_title>();
+        b.Input.AddActionListener("Navigate", master._navigate);
+        Cursor(b, ui, "_obj_menu_title", 17, 18, 19, 50, 52);
+        Cursor(b, ui, "_obj_option", 21, 22, 23, 24, 25, 28, 26, 27, 20);
+        Cursor(b, ui, "_obj_credit", 51);
+        Cursor(b, ui, "_obj_menu_nannido", 29, 30);
+        Cursor(b, ui, "_obj_menu_skip_tutorial", 31, 32);
+        b.Under(ui, "_obj_option", b.Get<_option_title>());
+        b.Under(ui, "_obj_karaoke", b.Get<_karaoke>());
+        b.Inactive(ui, "_obj_menu_title", "_obj_option", "_obj_credit", "_obj_keikoku_delete", "_obj_menu_nannido", "_obj_menu_skip_tutorial");
+        b.Inactive(b.Get<_keikoku_fps>(), "_obj");
+        b.Finish();
+    }
+
+    /// <summary>A menu's cursor under its menu object: how many entries, and each entry's action code.</summary>
+    static void Cursor(SceneBuilder b, _UI_title ui, string menu, params int[] actions)
+    {
+        var w = b.Under(ui, menu, b.New<_waku_title>(b.Obj(ui, menu), "_waku_title"));
+        w._kazu = actions.Length;
+        for (int i = 0; i < actions.Length; i++)
+            typeof(_waku_title).GetField("_action" + (i + 1)).SetValue(w, actions[i]);
+    }
+}
