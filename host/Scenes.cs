@@ -49,11 +49,11 @@ public static partial class Scenes
         var master = b.Get<_master_title>();
         var ui = b.Get<_UI_title>();
         b.Input.AddActionListener("Navigate", master._navigate);
-        Cursor(b, ui, "_obj_menu_title", 17, 18, 19, 50, 52);
-        Cursor(b, ui, "_obj_option", 21, 22, 23, 24, 25, 28, 26, 27, 20);
-        Cursor(b, ui, "_obj_credit", 51);
-        Cursor(b, ui, "_obj_menu_nannido", 29, 30);
-        Cursor(b, ui, "_obj_menu_skip_tutorial", 31, 32);
+        Cursor<_waku_title>(b, b.Obj(ui, "_obj_menu_title"), 17, 18, 19, 50, 52);
+        Cursor<_waku_title>(b, b.Obj(ui, "_obj_option"), 21, 22, 23, 24, 25, 28, 26, 27, 20);
+        Cursor<_waku_title>(b, b.Obj(ui, "_obj_credit"), 51);
+        Cursor<_waku_title>(b, b.Obj(ui, "_obj_menu_nannido"), 29, 30);
+        Cursor<_waku_title>(b, b.Obj(ui, "_obj_menu_skip_tutorial"), 31, 32);
         b.Under(ui, "_obj_option", b.Get<_option_title>());
         b.Under(ui, "_obj_karaoke", b.Get<_karaoke>());
         b.Inactive(ui, "_obj_menu_title", "_obj_option", "_obj_credit", "_obj_keikoku_delete", "_obj_menu_nannido", "_obj_menu_skip_tutorial");
@@ -61,12 +61,21 @@ public static partial class Scenes
         b.Finish();
     }
 
-    /// <summary>A menu's cursor under its menu object: how many entries, and each entry's action code.</summary>
-    static void Cursor(SceneBuilder b, _UI_title ui, string menu, params int[] actions)
+    /// <summary>A menu's cursor (_waku or _waku_title) under its menu object, with each entry's action code.</summary>
+    public static T Cursor<T>(SceneBuilder b, GameObject menu, params int[] actions) where T : MonoBehaviour
     {
-        var w = b.Under(ui, menu, b.New<_waku_title>(b.Obj(ui, menu), "_waku_title"));
-        w._kazu = actions.Length;
+        var w = b.New<T>(menu, typeof(T).Name);
+        typeof(T).GetField("_kazu").SetValue(w, actions.Length);
         for (int i = 0; i < actions.Length; i++)
-            typeof(_waku_title).GetField("_action" + (i + 1)).SetValue(w, actions[i]);
+            typeof(T).GetField("_action" + (i + 1)).SetValue(w, actions[i]);
+        return w;
+    }
+
+    /// <summary>An action-scene menu's cursor: _script_type 0 action, 1 pizza, 2 food shop.</summary>
+    public static _waku Menu(SceneBuilder b, GameObject menu, int scriptType, params int[] actions)
+    {
+        var w = Cursor<_waku>(b, menu, actions);
+        w._script_type = scriptType;
+        return w;
     }
 }

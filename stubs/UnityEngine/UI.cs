@@ -5,7 +5,7 @@ namespace UnityEngine.UI
     public class Graphic : Behaviour
     {
         public Color color { get; set; } = Color.white;
-        public Material material { get; set; }
+        public Material material { get; set; } = new Material { name = "Default UI Material" };
         public RectTransform rectTransform => (RectTransform)transform;
     }
 
