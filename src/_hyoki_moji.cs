@@ -41,11 +41,7 @@ public class _hyoki_moji : MonoBehaviour
         _rd.enabled = true;
     }
 
-    /// <summary>
-    /// The lowercase name does not match Unity's OnDisable, so this never runs as a disable
-    /// callback.
-    /// </summary>
-    void onDisable()
+    void OnDisable()
     {
         _rd.enabled = false;
     }

@@ -154,7 +154,7 @@ public class _opening : MonoBehaviour
         else _text_mondai.font = _font_ch;
     }
 
-    private void OnEnalbe()
+    private void OnEnable()
     {
         _camera1.SetActive(true);
         _camera_map.enabled = false;
