@@ -16,7 +16,7 @@ public static partial class Scenes
         var kekka = b.Get<_kekka_happyo>();
         var clear = b.Get<_ui_clear>();
         b.Input.AddActionListener("Navigate", master._navigate);
-        b.Get<_master>().gameObject.tag = "GameController";
+        master.gameObject.tag = "GameController";
 
         // Each talk box on its own object, which its _end hides.
         Message(b, ui, "_obj_msg", "_msg_script");
@@ -25,9 +25,6 @@ public static partial class Scenes
         Message(b, tutorial, "_obj_msg", "_msg_script");
         Message(b, tutorial, "_obj_msg_keikoku", "_msg_keikoku_script");
         Message(b, kekka, "_obj_msg", "_msg_script");
-        Message(b, b.Get<_UI_pizza>(), "_obj_msg1", "_msg_script");
-        Message(b, b.Get<_UI_foodshop>(), "_obj_msg", "_msg_script");
-        Message(b, b.Get<_foodshop>(), "_obj_msg1", "_msg_script");
 
         // The objects that carry the day's screens.
         b.Set(black, "_obj_opening", opening);
@@ -59,24 +56,15 @@ public static partial class Scenes
         b.Set(ui, "_result", b.Get<_result>());
         b.Set(ui, "_obj_demo", b.Get<_demo>());
 
-        // The map view: order 1 and 2 each with its map, recipe card and picture.
+        // The map view: order 1 and 2 each with its map, recipe card and picture (the scene's own
+        // recipe card is the pizza screen's).
         var map = b.Obj(ui, "_menu_map");
         b.Under(ui, "_menu_map", b.Get<_order_map>());
-        b.Under(ui, "_menu_map", b.Get<_recipe>());
+        b.New<_recipe>(map);
         b.Under(ui, "_menu_map", b.Get<_kadai_pic>());
         b.New<_order_map>(map)._number = 2;
         b.New<_recipe>(map)._number = 2;
         b.New<_kadai_pic>(map)._number = 2;
-        var goal2 = b.New<_goal>();
-        var arrow2 = b.New<_arrow_goal>();
-        b.Get<_goal>()._number = 1;
-        goal2._number = 2;
-        b.Get<_arrow_goal>()._number = 1;
-        arrow2._number = 2;
-        arrow2._goal_script = goal2;
-        b.Set(master, "_goal_script2", goal2);
-        b.Set(ui, "_goal_script2", goal2);
-        b.Set(master, "_arrow_script2", arrow2);
 
         // One object in two fields where both name it.
         b.Set(black, "_obj_menu_shop_main1", b.Obj(ui, "_shop_menu_main"));
