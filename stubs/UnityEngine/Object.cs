@@ -173,15 +173,12 @@ namespace UnityEngine
             var newRoot = CopyTree(rootGo, map, pairs);
             newRoot.name = rootGo.name + "(Clone)";
             foreach (var (from, to) in pairs) CopyFields(from, to, map);
+            // The copy keeps the original's local pose under its new parent, then takes the world
+            // position and rotation given.
             var t = newRoot.transform;
-            t.SetParent(parent, true);
+            t.SetParent(parent, false);
             if (position.HasValue) t.position = position.Value;
             if (rotation.HasValue) t.rotation = rotation.Value;
-            if (!position.HasValue && parent != null)
-            {
-                t.localPosition = rootGo.transform.localPosition;
-                t.localRotation = rootGo.transform.localRotation;
-            }
             if (newRoot.activeInHierarchy) Player.HierarchyActiveChanged(newRoot, true);
             return original is GameObject ? newRoot : map[original];
         }

@@ -45,11 +45,20 @@ namespace UnityEngine
     public class Renderer : Component
     {
         Material[] materials_ = { new Material { name = "Default-Material" } };
+        // As in Unity, reading material or materials gives this renderer its own copies the first
+        // time, so a change doesn't reach the other renderers that share the asset.
+        [System.NonSerialized] bool own;
         public bool enabled { get; set; } = true;
-        public Material material { get => materials_[0]; set => materials_[0] = value; }
+        public Material material { get { Own(); return materials_[0]; } set { materials_[0] = value; own = true; } }
         public Material sharedMaterial { get => materials_[0]; set => materials_[0] = value; }
-        public Material[] materials { get => (Material[])materials_.Clone(); set => materials_ = (Material[])value.Clone(); }
-        public Material[] sharedMaterials { get => materials; set => materials = value; }
+        public Material[] materials { get { Own(); return (Material[])materials_.Clone(); } set { materials_ = (Material[])value.Clone(); own = true; } }
+        public Material[] sharedMaterials { get => (Material[])materials_.Clone(); set => materials_ = (Material[])value.Clone(); }
+        void Own()
+        {
+            if (own) return;
+            own = true;
+            materials_ = System.Array.ConvertAll(materials_, m => m == null ? null : new Material(m) { name = m.name + " (Instance)" });
+        }
     }
 
     public class MeshRenderer : Renderer { }
