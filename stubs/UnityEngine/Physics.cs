@@ -33,30 +33,22 @@ namespace UnityEngine
         public Quaternion rotation { get => transform.rotation; set => transform.rotation = value; }
         internal Vector3 force, torque;
 
-        public void AddForce(Vector3 f, ForceMode mode = ForceMode.Force)
-        {
-            if (isKinematic) return;
-            switch (mode)
-            {
-                case ForceMode.Force: force += f; break;
-                case ForceMode.Acceleration: force += f * mass; break;
-                case ForceMode.Impulse: velocity += f / mass; break;
-                case ForceMode.VelocityChange: velocity += f; break;
-            }
-        }
+        public void AddForce(Vector3 f, ForceMode mode = ForceMode.Force) { if (!isKinematic) velocity = Apply(ref force, velocity, f, mode); }
         public void AddForce(float x, float y, float z, ForceMode mode = ForceMode.Force) => AddForce(new Vector3(x, y, z), mode);
         public void AddRelativeForce(Vector3 f, ForceMode mode = ForceMode.Force) => AddForce(transform.TransformDirection(f), mode);
         // The inertia is taken as the mass about every axis.
-        public void AddTorque(Vector3 t, ForceMode mode = ForceMode.Force)
+        public void AddTorque(Vector3 t, ForceMode mode = ForceMode.Force) { if (!isKinematic) angularVelocity = Apply(ref torque, angularVelocity, t, mode); }
+        // Force and Acceleration gather until the next step; Impulse and VelocityChange act at once.
+        Vector3 Apply(ref Vector3 gathered, Vector3 speed, Vector3 f, ForceMode mode)
         {
-            if (isKinematic) return;
             switch (mode)
             {
-                case ForceMode.Force: torque += t; break;
-                case ForceMode.Acceleration: torque += t * mass; break;
-                case ForceMode.Impulse: angularVelocity += t / mass; break;
-                case ForceMode.VelocityChange: angularVelocity += t; break;
+                case ForceMode.Force: gathered += f; break;
+                case ForceMode.Acceleration: gathered += f * mass; break;
+                case ForceMode.Impulse: speed += f / mass; break;
+                case ForceMode.VelocityChange: speed += f; break;
             }
+            return speed;
         }
         public void AddTorque(float x, float y, float z, ForceMode mode = ForceMode.Force) => AddTorque(new Vector3(x, y, z), mode);
         public void AddRelativeTorque(Vector3 t, ForceMode mode = ForceMode.Force) => AddTorque(transform.TransformDirection(t), mode);
