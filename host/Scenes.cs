@@ -13,7 +13,7 @@ public static partial class Scenes
     {
         typeof(_master_title), typeof(_UI_title), typeof(_black_title), typeof(_option_title), typeof(_gengo_title),
         typeof(_device_title), typeof(_storm_title), typeof(_tatsumaki_title), typeof(_yure_title), typeof(_press_start),
-        typeof(_karaoke), typeof(_mask_karaoke), typeof(_pizza_face), typeof(_bandaid), typeof(_keikoku_fps), typeof(_arrow),
+        typeof(_karaoke), typeof(_mask_karaoke), typeof(_pizza_face), typeof(_bandaid), typeof(_keikoku_fps),
     };
 
     public static void Register()
@@ -54,8 +54,12 @@ public static partial class Scenes
         Cursor<_waku_title>(b, b.Obj(ui, "_obj_credit"), 51);
         Cursor<_waku_title>(b, b.Obj(ui, "_obj_menu_nannido"), 29, 30);
         Cursor<_waku_title>(b, b.Obj(ui, "_obj_menu_skip_tutorial"), 31, 32);
-        b.Under(ui, "_obj_option", b.Get<_option_title>());
+        var option = b.Under(ui, "_obj_option", b.Get<_option_title>());
+        foreach (var f in typeof(_option_title).GetFields().Where(f => f.FieldType == typeof(_arrow)))
+            b.Set(option, f.Name, b.New<_arrow>(b.Obj(ui, "_obj_option"), f.Name));
         b.Under(ui, "_obj_karaoke", b.Get<_karaoke>());
+        b.Obj(ui, "_obj_karaoke").transform.localPosition = new Vector3(0, -1000, 0);
+        b.Under(master, "_obj_fps", b.Obj(master, "_text_fps").transform);
         b.Inactive(ui, "_obj_menu_title", "_obj_option", "_obj_credit", "_obj_keikoku_delete", "_obj_menu_nannido", "_obj_menu_skip_tutorial");
         b.Inactive(b.Get<_keikoku_fps>(), "_obj");
         b.Finish();
