@@ -96,6 +96,8 @@ public class TitleTests
         Assert.Equal("Window", option._txt_screen.text);
         Assert.Equal("OFF", option._txt_fps.text);
         Assert.False(master._obj_fps.activeSelf);
+        Assert.True(option._arrow_fps_right._obj2.activeSelf);
+        Assert.False(option._arrow_screen_right._obj2.activeSelf);
         Assert.Equal(1920, Screen.width);
         Game.RunTo(290);
         Assert.Equal((2560, 1440, false), (Screen.width, Screen.height, Screen.fullScreen));
