@@ -25,7 +25,8 @@ public static partial class Scenes
 
     /// <summary>Every other component type of the game's scripts; menu cursors come from the table.</summary>
     public static readonly Type[] Action = SceneBuilder.Components()
-        .Where(t => !Logo.Contains(t) && (!Title.Contains(t) || t == typeof(_arrow)) && t != typeof(_waku) && t != typeof(_waku_title)).ToArray();
+        .Where(t => !Logo.Contains(t) && (!Title.Contains(t) || t == typeof(_arrow)) && t != typeof(_waku) && t != typeof(_waku_title)
+            && t != typeof(_guzai) && t != typeof(_material_koukyuu)).ToArray(); // toppings: prefabs only
 
     static void BuildAction()
     {
