@@ -16,7 +16,23 @@ public static class Game
     }
 
     /// <summary>Starts from "logo" with the key presses given as key@frame or key@frame+held.</summary>
-    public static void Start(params string[] keys) => Program.Start(keys.Select(Program.ParseKey).ToList());
+    public static void Start(params string[] keys) => Program.Start(presses = keys.Select(Program.ParseKey).ToList());
+
+    static System.Collections.Generic.List<(string key, int frame, int held)> presses;
+
+    /// <summary>Presses a key from the next frame for a number of frames, and runs until it is let go.</summary>
+    public static void Press(string key, int held = 1)
+    {
+        presses.Add((key, Time.frameCount + 1, held));
+        RunTo(Time.frameCount + held + 1);
+    }
+
+    /// <summary>Presses a key every ten frames, as a player reading the screen would, until the condition holds.</summary>
+    public static void PressUntil(string key, Func<bool> done, int frames = 3000)
+    {
+        for (int end = Time.frameCount + frames; !done() && Time.frameCount < end && !Player.quitRequested; RunTo(Time.frameCount + 9)) Press(key);
+        if (!done()) throw new TimeoutException("pressing " + key + " did not get there by frame " + Time.frameCount);
+    }
 
     public static void RunTo(int frame)
     {
