@@ -49,7 +49,7 @@ public static partial class Scenes
         for (int i = 2; i <= 4; i++) b.Set(black, "_obj_cameraset_higai" + i, b.New<_camera_higai>());
         b.Set(ui, "_menu", b.Get<_pause>());
         b.Set(ui, "_obj_option", b.Get<_option>());
-        b.Set(ui, "_shop", b.Get<_shop>());
+        b.Set(black, "_obj_shop", b.Get<_shop>());
         b.Set(ui, "_shop_menu_order", b.Get<_menu_order>());
         b.Set(ui, "_inventory", b.Get<_inventory>());
         b.Set(ui, "_obj_staffcard", b.Get<_staffcard>());
@@ -79,8 +79,9 @@ public static partial class Scenes
         // The menus and their codes.
         Menu(b, b.Obj(opening, "_obj_mondai"), 0, 25, 26);
         Menu(b, b.Obj(ui, "_shop_menu_order"), 0, 101, 102, 103);
-        Menu(b, map, 0, 8, 10);
         Menu(b, b.Obj(ui, "_shop_menu_main"), 0, 16, 18, 62, 63, 29, 61, 17);
+        // The map view opens over the morning menu (_look_order shows both): its cursor comes later, so its code is the one read.
+        Menu(b, map, 0, 8, 10);
         Menu(b, b.Obj(ui, "_obj_menu_freedrive"), 0, 15, 20, 19);
         Menu(b, b.Obj(ui, "_shop_menu_main2"), 0, 13, 63, 29, 61);
         Menu(b, b.Obj(ui, "_menu"), 0, 2, 3, 6, 12, 29);
@@ -100,7 +101,7 @@ public static partial class Scenes
             "_obj_menu_t_drive_pause", "_obj_menu_t_drive_crash", "_obj_t2", "_obj_t3", "_obj_t4", "_obj_tips1", "_obj_tips2",
             "_obj_tips3", "_obj_tips4", "_obj_tips5", "_obj_tips6", "_obj_nannido_set", "_keikoku_nannido", "_obj_demo",
             "_obj_option", "_obj_tencho_ikari", "_obj_kyuryo", "_result");
-        b.Inactive(black, "_obj_hyoka1", "_obj_hyoka2", "_obj_opening", "_obj_kekkahappyo", "_obj_make_pizza", "_obj_foodshop",
+        b.Inactive(black, "_obj_hyoka1", "_obj_hyoka2", "_obj_opening", "_obj_shop", "_obj_kekkahappyo", "_obj_make_pizza", "_obj_foodshop",
             "_obj_foodshop_common", "_obj_fin", "_obj_result", "_obj_clear", "_obj_cameraset_higai1", "_obj_cameraset_higai2",
             "_obj_cameraset_higai3", "_obj_cameraset_higai4", "_obj_cameraset_ending", "_obj_night", "_obj_nextday", "_obj_live",
             "_obj_stamp1", "_obj_stamp2", "_obj_stamp1_baked", "_obj_stamp2_baked");

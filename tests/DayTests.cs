@@ -72,4 +72,33 @@ public class DayTests
         Assert.Equal((2, 1), (master._week, master._day));
         Assert.Empty(Player.exceptions);
     }
+
+    [Fact]
+    public void PickingAnOrderCopiesItShowsItsMapAndRecipeAndAcceptingHandsOverToPizzaMaking()
+    {
+        var black = Continue(("_week", 1), ("_day", 2), ("_time_table", 1));
+        var master = Game.Find<_master>();
+        var ui = Game.Find<_UI_action>();
+        Game.PressUntil("enter", () => ui._shop_menu_main2.activeSelf);
+        Game.Press("enter");                  // 13: the order list
+        var list = ui._shop_menu_order.GetComponent<_menu_order>();
+        Assert.True(list.isActiveAndEnabled);
+        var names = new[] { list._txt_sentakushi1.text, list._txt_sentakushi2.text, list._txt_sentakushi3.text };
+        Assert.All(names, n => Assert.NotEqual("", n));
+        Game.Press("downArrow", 3);
+        Game.Press("enter");                  // 102: the second customer
+        Assert.True(ui._menu_map.activeSelf);
+        Assert.Equal(master._sentakushi2, master._order_number);
+        Assert.NotEqual(0, master._order1_dough);
+        Game.Press("backspace");              // back to the list
+        Assert.True(ui._shop_menu_order.activeSelf);
+        Assert.False(ui._menu_map.activeSelf);
+        Game.Press("enter");                  // 101, then accept (8)
+        Assert.Equal(master._sentakushi1, master._order_number);
+        Game.Press("enter");
+        Assert.Equal(4, black._state);
+        Game.RunTo(Time.frameCount + 60);
+        Assert.True(black._obj_make_pizza.activeSelf);
+        Assert.Empty(Player.exceptions);
+    }
 }
