@@ -101,4 +101,53 @@ public class DayTests
         Assert.True(black._obj_make_pizza.activeSelf);
         Assert.Empty(Player.exceptions);
     }
+
+    [Fact]
+    public void DayMenuOpensTheInventoryAndOptionsWhichSaveOnCloseThenBackToTitleSaves()
+    {
+        Continue(("_week", 1), ("_day", 2), ("_time_table", 1));
+        var master = Game.Find<_master>();
+        var ui = Game.Find<_UI_action>();
+        Game.PressUntil("enter", () => ui._shop_menu_main2.activeSelf);
+        Game.Press("downArrow", 3);
+        Game.Press("enter");                  // 63: inventory
+        Assert.True(ui._inventory.activeSelf);
+        Game.Press("enter");
+        Assert.True(ui._shop_menu_main2.activeSelf);
+        Game.Press("downArrow", 3);
+        Game.Press("downArrow", 3);
+        Game.Press("enter");                  // 29: options
+        Assert.True(ui._obj_option.activeSelf);
+        Assert.Equal(1, master._pause);
+        Game.Press("rightArrow", 3);          // 31: language en -> ch
+        Assert.Equal("ch", master._gengo);
+        Game.Press("upArrow", 3);             // wraps to 30: close
+        Game.Press("enter");
+        Assert.False(ui._obj_option.activeSelf);
+        Assert.True(ui._shop_menu_main2.activeSelf);
+        Assert.Equal("ch", ES3.Load<string>("_gengo", ""));
+        Game.Press("downArrow", 3);
+        Game.Press("downArrow", 3);
+        Game.Press("downArrow", 3);
+        Game.Press("enter");                  // 61: back to the title
+        Assert.Equal("title", Player.sceneName);
+        Assert.Empty(Player.exceptions);
+    }
+
+    [Fact]
+    public void WhatTheActionSceneSavesItLoadsOnTheNextRunAndTheTitleReadsIt()
+    {
+        Continue(("_week", 3), ("_day", 4), ("_money", 750), ("_mochimono_cheese2", 2));
+        var ui = Game.Find<_UI_action>();
+        Game.PressUntil("enter", () => ui._shop_menu_main.activeSelf);
+        Game.Press("enter");                  // 16: day time, then the day's talk
+        Game.PressUntil("enter", () => ui._shop_menu_main2.activeSelf);
+        Game.Start("enter@200", "enter@260");
+        Game.RunTo(199);
+        Assert.Equal("Week3 Day4", Game.Find<_UI_title>()._text_day.text);
+        Game.RunTo(430);
+        var master = Game.Find<_master>();
+        Assert.Equal((3, 4, 1, 750, 2), (master._week, master._day, master._time_table, master._money, master._mochimono_cheese2));
+        Assert.Empty(Player.exceptions);
+    }
 }
