@@ -150,4 +150,25 @@ public class DayTests
         Assert.Equal((3, 4, 1, 750, 2), (master._week, master._day, master._time_table, master._money, master._mochimono_cheese2));
         Assert.Empty(Player.exceptions);
     }
+
+    [Fact]
+    public void JoinedUpTheActionSceneHoldsEveryTypeAndRunsFromTheStartWithoutAnException()
+    {
+        NewGame();
+        var seen = new System.Collections.Generic.HashSet<GameObject>();
+        var todo = new System.Collections.Generic.Stack<GameObject>(Player.Objects());
+        while (todo.Count > 0)                // the scene: what is live, its children and what their fields hold
+        {
+            var g = todo.Pop();
+            if (g == null || !seen.Add(g)) continue;
+            foreach (Transform c in g.transform) todo.Push(c.gameObject);
+            foreach (var c in g.GetComponents<MonoBehaviour>())
+                foreach (var f in c.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic))
+                    if (f.GetValue(c) is GameObject o) todo.Push(o); else if (f.GetValue(c) is Component k && k != null) todo.Push(k.gameObject);
+        }
+        var types = seen.SelectMany(g => g.GetComponents<MonoBehaviour>()).Select(c => c.GetType()).ToHashSet();
+        Assert.Empty(Scenes.Action.Except(types));
+        Game.RunTo(4000);
+        Assert.Empty(Player.exceptions);
+    }
 }
