@@ -26,8 +26,7 @@ public static partial class Scenes
         // Pizza making, under _black._obj_make_pizza.
         var ui = b.Under(black, "_obj_make_pizza", b.Get<_UI_pizza>());
         ui.tag = "UI_pizza";
-        ui._msg_script = b.New<_message>(ui.gameObject, "_obj_msg1");
-        b.Set(ui, "_obj_msg1", ui._msg_script);
+        Message(b, ui, "_obj_msg1", "_msg_script");
         b.Set(ui, "_obj_pizza_set1", b.Obj(ui, "_tr_pizza1"));
         b.Set(ui, "_obj_pizza_set2", b.Obj(ui, "_tr_pizza2"));
         ui._dough_script2 = b.New<_dough>(b.Obj(ui, "_tr_pizza2"));
@@ -62,9 +61,8 @@ public static partial class Scenes
                 if (type != 1) b.Inactive(hand, "_hand_" + name);
             }
         }
-        var kadai = b.Obj(ui, "_obj_kadai");
         b.Under(ui, "_obj_kadai", b.Get<_recipe>());
-        b.New<_recipe>(kadai)._number = 2;
+        b.New<_recipe>(b.Obj(ui, "_obj_kadai"))._number = 2;
         b.Under(ui, "_obj_money", b.Get<_money>());
         b.Under(ui, "_obj_name", b.Get<_name>());
         b.Under(ui, "_obj_name_finish", b.Get<_name_finish>());
@@ -86,16 +84,15 @@ public static partial class Scenes
             cost._back = codes.Length;
         }
         b.Inactive(black, "_obj_make_pizza");
-        b.Inactive(ui, "_obj_msg1", "_obj_menu_guzai", "_obj_menu_cheese", "_obj_menu_meat", "_obj_menu_seafood", "_obj_menu_vegetable",
+        b.Inactive(ui, "_obj_menu_guzai", "_obj_menu_cheese", "_obj_menu_meat", "_obj_menu_seafood", "_obj_menu_vegetable",
             "_obj_keikoku_bake", "_obj_keikoku_sauce", "_obj_kagayaki1", "_obj_kagayaki2", "_obj_timer");
 
         // The food shop: _camera_foodshop on _obj_foodshop_common shows the shop and its UI.
         var shop = b.Get<_UI_foodshop>();
         var cam = b.Get<_camera_foodshop>();
-        b.Set(black, "_obj_foodshop_common", cam);
+        Message(b, shop, "_obj_msg", "_msg_script");
+        b.Under(black, "_obj_foodshop_common", cam);
         b.Set(cam, "_obj_UI", shop);
-        shop._msg_script = b.New<_message>(shop.gameObject, "_obj_msg");
-        b.Set(shop, "_obj_msg", shop._msg_script);
         var menu = b.Obj(shop, "_obj_menu");
         foreach (var m in new[] { "_obj_menu_main", "_obj_menu_buy", "_obj_menu_talk" }) b.Obj(shop, m).transform.SetParent(menu.transform, false);
         Menu(b, b.Obj(shop, "_obj_menu_main"), 2, 1, 2, 3);
@@ -106,15 +103,13 @@ public static partial class Scenes
         shop._value_script3 = b.New<_money_value>(b.Obj(shop, "_obj_menu_buy"));
         b.Under(shop, "_obj_menu_talk", b.Get<_new_foodshop>());
         for (int n = 2; n <= 8; n++) b.New<_new_foodshop>(b.Obj(shop, "_obj_menu_talk"))._number = n;
-        b.Inactive(cam.gameObject, shop.gameObject, shop._msg_script.gameObject, menu);
+        b.Inactive(black, "_obj_foodshop_common");
+        b.Inactive(shop.gameObject, menu);
         b.Inactive(shop, "_obj_menu_buy", "_obj_menu_talk");
 
         // The shopkeeper interview cutscene.
-        var interview = b.Get<_foodshop>();
-        b.Set(black, "_obj_foodshop", interview);
-        interview._msg_script = b.New<_message>(interview.gameObject, "_obj_msg1");
-        b.Set(interview, "_obj_msg1", interview._msg_script);
-        b.Inactive(interview.gameObject, interview._msg_script.gameObject);
+        Message(b, b.Under(black, "_obj_foodshop", b.Get<_foodshop>()), "_obj_msg1", "_msg_script");
+        b.Inactive(black, "_obj_foodshop");
     }
 
     /// <summary>
