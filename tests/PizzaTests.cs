@@ -1,0 +1,112 @@
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+/// <summary>Pizza making and the food shop, from the program's start with keys (issue 5).</summary>
+public class PizzaTests
+{
+    // From the title (progress saved) into the action scene's morning: the talk is closed at 520.
+    static readonly string[] ToMorning = { "enter@200", "enter@220", "enter@520" };
+
+    /// <summary>A new save holding the progress given, then the start with the keys.</summary>
+    static void Start(object[] save, params IEnumerable<string>[] keys)
+    {
+        Game.NewSave();
+        ES3.Save("_gengo", "en");
+        for (int i = 0; i < save.Length; i += 2)
+            if (save[i + 1] is int n) ES3.Save((string)save[i], n); else ES3.Save((string)save[i], (string)save[i + 1]);
+        Game.Start(ToMorning.Concat(keys.SelectMany(k => k)).ToArray());
+    }
+
+    /// <summary>A key pressed count times, step frames apart from frame from.</summary>
+    static IEnumerable<string> Presses(string key, int from, int count, int step = 45) =>
+        Enumerable.Range(0, count).Select(i => key + "@" + (from + i * step));
+
+    static string[] Keys(params string[] keys) => keys;
+
+    // Morning menu (16, 18, 62, ...): 62 opens the food shop; its greeting is closed at 740.
+    static readonly string[] ToFoodShop = { "downArrow@540", "downArrow@550", "enter@570" };
+
+    [Fact]
+    public void FoodShopFirstVisitGivesTheCheddarAndTellsTheIntro()
+    {
+        Start(new object[] { "_t_shinkou", 8, "_week", 1, "_day", 2, "_time_table", 0 }, ToFoodShop, Presses("enter", 765, 15));
+        Game.RunTo(700);
+        var master = Game.Find<_master>();
+        var shop = Game.Find<_UI_foodshop>();
+        Assert.Equal(1, master._mochimono_cheese2);
+        Assert.Equal(1, ES3.Load("_t_foodshop", 0));
+        Assert.False(shop._obj_menu.activeInHierarchy);
+        Game.RunTo(1420);
+        Assert.True(shop._obj_menu.activeInHierarchy);
+        Assert.Equal(1, shop._sousa);
+        NoExceptions();
+    }
+
+    [Fact]
+    public void FoodShopBuyingACheeseChargesCountsMarksAndSaves()
+    {
+        // Main menu 1 opens buy (cursor on slot 4), Submit buys the first slot: 40, or 50 for cheddar.
+        Start(new object[] { "_t_shinkou", 8, "_week", 1, "_day", 2, "_time_table", 0, "_t_foodshop", 1, "_money", 100 },
+            ToFoodShop, Keys("enter@740", "enter@780", "enter@800"));
+        Game.RunTo(810);
+        var master = Game.Find<_master>();
+        var cheese = Game.Find<_UI_foodshop>()._sentakushi_buy1;
+        int price = cheese == 2 ? 50 : 40;
+        Assert.Equal(100 - price, master._money);
+        Assert.Equal(cheese == 2 ? 2 : 1, (int)typeof(_master).GetField("_mochimono_cheese" + cheese).GetValue(master));
+        Assert.Equal(1, master._bought_foodshop1);
+        Assert.Equal(100 - price, ES3.Load("_money", 0));
+        Assert.Equal(1, ES3.Load("_bought_foodshop1", 0));
+        NoExceptions();
+    }
+
+    [Fact]
+    public void FoodShopTalkUnlocksByDayMarksTheTopicHeardThenLeaveGoesBackToTheMorningMenu()
+    {
+        // Week 1 day 3: topic 2 (from day 13) unlocks; 2 opens talk, down and Submit hear it
+        // (8 pages), Cancel back, 3 leaves (goodbye), then the morning menu again.
+        Start(new object[] { "_t_shinkou", 8, "_week", 1, "_day", 3, "_time_table", 0, "_t_foodshop", 1 },
+            ToFoodShop, Keys("enter@740", "downArrow@760", "enter@780", "downArrow@800", "enter@820"), Presses("enter", 865, 8),
+            Keys("backspace@1200", "downArrow@1220", "downArrow@1230", "enter@1250", "enter@1300"));
+        Game.RunTo(790);
+        var master = Game.Find<_master>();
+        Assert.Equal(1, master._talk_foodshop1);
+        Assert.Equal(1, master._talk_foodshop2);
+        Assert.Equal(0, master._talk_foodshop3);
+        Game.RunTo(830);
+        Assert.Equal(2, master._talk_foodshop2);
+        var ui = Game.Find<_UI_action>();
+        Game.RunTo(1290);
+        Assert.False(ui._shop_menu_main.activeInHierarchy);
+        Game.RunTo(1450);
+        Assert.True(ui._shop_menu_main.activeInHierarchy);
+        Assert.False(Game.Find<_black>()._obj_foodshop_common.activeInHierarchy);
+        Assert.Equal(2, ES3.Load("_talk_foodshop2", 0));
+        NoExceptions();
+    }
+
+    [Fact]
+    public void FoodShopRefusesTooLittleMoneyAndALockedTopic()
+    {
+        // 30G buys no cheese (40 or 50); topic 3 needs 10 stars.
+        Start(new object[] { "_t_shinkou", 8, "_week", 1, "_day", 2, "_time_table", 0, "_t_foodshop", 1, "_money", 30 },
+            ToFoodShop, Keys("enter@740", "enter@780", "enter@800", "backspace@820", "downArrow@840", "enter@860",
+                "downArrow@880", "downArrow@890", "enter@910"));
+        Game.RunTo(930);
+        var master = Game.Find<_master>();
+        var shop = Game.Find<_UI_foodshop>();
+        Assert.Equal(30, master._money);
+        Assert.Equal(0, master._bought_foodshop1 + master._mochimono_cheese1 + master._mochimono_cheese2);
+        Assert.Equal(0, master._talk_foodshop3);
+        Assert.True(shop._obj_menu.activeInHierarchy);
+        Assert.Equal(10, shop._sousa);
+        NoExceptions();
+    }
+
+    static readonly string[] Mine = { "_UI_pizza.", "_guzai.", "_dough.", "_sauce.", "_money.", "_recipe.", "_UI_foodshop.", "_foodshop.",
+        "_money_value.", "_inventory.", "_new_foodshop.", "_message.", "_waku.", "_cost_hyoji." };
+
+    static void NoExceptions() => Assert.DoesNotContain(Player.exceptions, e => Mine.Any(e.StackTrace.Contains));
+}
