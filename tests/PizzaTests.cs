@@ -105,6 +105,24 @@ public class PizzaTests
         NoExceptions();
     }
 
+    [Fact]
+    public void InterviewCutsceneEndsWithStep5AndANewDay()
+    {
+        // Story step 4: closing the evening talk takes the shopkeeper to Marco's (_black 100).
+        Start(new object[] { "_t_shinkou", 4, "_week", 1, "_day", 1, "_time_table", 2, "_t_foodshop", 1 }, Presses("enter", 570, 44, 50));
+        Game.RunTo(600);
+        var master = Game.Find<_master>();
+        var black = Game.Find<_black>();
+        Assert.True(black._obj_foodshop.activeInHierarchy);
+        Assert.Equal(1, master._day);
+        Game.RunTo(2800);
+        Assert.Equal(20, Game.Find<_foodshop>()._state);
+        Assert.Equal(5, master._t_shinkou);
+        Assert.Equal(2, master._day);
+        Assert.Equal(102, black._state);
+        NoExceptions();
+    }
+
     static readonly string[] Mine = { "_UI_pizza.", "_guzai.", "_dough.", "_sauce.", "_money.", "_recipe.", "_UI_foodshop.", "_foodshop.",
         "_money_value.", "_inventory.", "_new_foodshop.", "_message.", "_waku.", "_cost_hyoji." };
 
