@@ -17,7 +17,7 @@ public static partial class Scenes
     };
 
     /// <summary>The layer that the toppings' trigger colliders share (their overlaps are counted).</summary>
-    const int ToppingLayer = 9;
+    const int ToppingLayer = 8;
 
     static partial void PizzaMaking(SceneBuilder b)
     {
@@ -26,6 +26,7 @@ public static partial class Scenes
         // Pizza making, under _black._obj_make_pizza.
         var ui = b.Under(black, "_obj_make_pizza", b.Get<_UI_pizza>());
         ui.tag = "UI_pizza";
+        ui.transform.localPosition = new Vector3(0, 0, -500); // the kitchen, away from the streets
         Message(b, ui, "_obj_msg1", "_msg_script");
         b.Set(ui, "_obj_pizza_set1", b.Obj(ui, "_tr_pizza1"));
         b.Set(ui, "_obj_pizza_set2", b.Obj(ui, "_tr_pizza2"));
