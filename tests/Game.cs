@@ -16,7 +16,11 @@ public static class Game
     }
 
     /// <summary>Starts from "logo" with the key presses given as key@frame or key@frame+held.</summary>
-    public static void Start(params string[] keys) => Program.Start(presses = keys.Select(Program.ParseKey).ToList());
+    public static void Start(params string[] keys)
+    {
+        UnityEngine.Random.InitState(1);
+        Program.Start(presses = keys.Select(Program.ParseKey).ToList());
+    }
 
     static System.Collections.Generic.List<(string key, int frame, int held)> presses;
 

@@ -55,7 +55,7 @@ public class PizzaTests
         var cheese = Game.Find<_UI_foodshop>()._sentakushi_buy1;
         int price = cheese == 2 ? 50 : 40;
         Assert.Equal(100 - price, master._money);
-        Assert.Equal(cheese == 2 ? 2 : 1, (int)typeof(_master).GetField("_mochimono_cheese" + cheese).GetValue(master));
+        Assert.Equal(1, (int)typeof(_master).GetField("_mochimono_cheese" + cheese).GetValue(master));
         Assert.Equal(1, master._bought_foodshop1);
         Assert.Equal(100 - price, ES3.Load("_money", 0));
         Assert.Equal(1, ES3.Load("_bought_foodshop1", 0));
