@@ -84,8 +84,8 @@ public static partial class Scenes
         // the ground layers, and the arrows that point at them.
         var goal1 = b.Get<_goal>();
         var goal2 = b.New<_goal>();
-        goal2._number = 2;
         goal1._number = 1;
+        goal2._number = 2;
         var markers = new Transform[12];
         for (int i = 0; i < 12; i++)
         {
