@@ -24,7 +24,9 @@ namespace UnityEngine
         public float drag { get; set; }
         public float angularDrag { get; set; } = 0.05f;
         public bool useGravity { get; set; } = true;
-        public bool isKinematic { get; set; }
+        // A body made kinematic loses its speed, as in Unity: made dynamic again, it starts at rest.
+        public bool isKinematic { get => kinematic; set { kinematic = value; if (value) velocity = angularVelocity = Vector3.zero; } }
+        bool kinematic;
         public RigidbodyConstraints constraints { get; set; }
         public Vector3 velocity { get; set; }
         public Vector3 angularVelocity { get; set; }
