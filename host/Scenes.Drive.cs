@@ -26,8 +26,8 @@ public static partial class Scenes
         b.Set(bike, "_tr", bk);
         b.Set(bike, "_rb", bk.AddComponent<Rigidbody>());
         var body = bk.AddComponent<BoxCollider>();
-        body.center = new Vector3(0, 0.5f, 0);
-        body.size = new Vector3(0.4f, 1, 1.6f);
+        body.center = new Vector3(0, 0.9f, 0);
+        body.size = new Vector3(0.5f, 1.8f, 1.6f);
         b.Input.AddActionListener("Handle", bike._handle);
         b.Input.AddActionListener("Balance", bike._balance);
         foreach (var (owner, field) in new (Component, string)[] { (master, "_tr_bike"), (b.Get<_goal>(), "_tr_bike"),
@@ -49,7 +49,7 @@ public static partial class Scenes
         foreach (var p in probes)
             b.Set(rear, p, Probe(p == probes[0] ? b.Get<_hantei_rear>() : b.New<_hantei_rear>(rear.gameObject, p),
                 rear.gameObject, new Vector3(0, 0.05f, -0.6f), 0.3f));
-        var driver = Probe(b.Get<_driver_hantei>(), bk, new Vector3(0, 1.6f, -0.2f), 0.5f);
+        var driver = Probe(b.Get<_driver_hantei>(), bk, new Vector3(0, 1.5f, 0), 0.55f);
         Probe(b.Get<_syototsu_hantei>(), bk, new Vector3(0, 0.6f, 0.9f), 0.3f);
         b.Inactive(driver, "_obj_fukitobi", "_obj_tire_front_crash", "_obj_tire_rear_crash", "_obj_handle_crash",
             "_obj_tank_crash", "_obj_seat_crash", "_obj_box_crash");

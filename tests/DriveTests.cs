@@ -1,0 +1,140 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+/// <summary>The delivery drive, from the program's start with keys (issue 6).</summary>
+public class DriveTests
+{
+    // From the title (progress saved: week 1, day 2) through the morning talk, the morning menu's
+    // free drive (18, then 15): the departure logo starts the drive at 609, the bike lands at 669.
+    static readonly string[] ToFreeDrive = { "enter@200", "enter@220", "enter@530", "downArrow@545", "enter@560", "enter@580" };
+
+    static (_master master, _bike bike) FreeDrive(params string[] keys)
+    {
+        Game.NewSave();
+        ES3.Save("_t_shinkou", 8);
+        ES3.Save("_week", 1);
+        ES3.Save("_day", 2);
+        Game.Start(ToFreeDrive.Concat(keys).ToArray());
+        Game.RunTo(600);
+        var master = Game.Find<_master>();
+        return (master, master._bike_script);
+    }
+
+    static void NoDriveExceptions() => Assert.Empty(Player.exceptions);
+
+    [Fact]
+    public void CountdownThenTheFirstGroundContactStartsTheRideAccelBrakeSteerAndLean()
+    {
+        var (master, bike) = FreeDrive("space@700+120", "b@830+150", "leftArrow@1000+40", "space@1000+40", "d@1060+10");
+        var start = Game.Find<_start>();
+        Game.RunTo(640);
+        Assert.Equal(1, master._state);
+        Assert.True(master._camera_side.enabled);
+        Game.RunTo(668);
+        Assert.True(start._allgreen.activeSelf);
+        Game.RunTo(675);
+        Assert.Equal(2, master._state);
+        Assert.True(master._camera_bike.enabled);
+        Assert.True(start._go.activeSelf);
+        Game.RunTo(820);
+        Assert.True(bike._gear >= 2);
+        Assert.InRange(bike.transform.position.z, 20f, 60f);
+        Assert.InRange(master._time, 2f, 3f);
+        Game.RunTo(980);
+        Assert.True(bike._accel < 0);
+        float yaw = bike._rot_y;
+        Game.RunTo(1060);
+        Assert.True(Mathf.Abs(bike._rot_y - yaw) > 10);
+        Game.RunTo(1072);
+        Assert.InRange(bike._rot_z, -30f, -5f);
+        Assert.Equal(0, bike._dead);
+        NoDriveExceptions();
+    }
+
+    [Fact]
+    public void AFullTurnWithThePitchInputGivesTheFlipBoost()
+    {
+        var (master, bike) = FreeDrive("upArrow@700+130");
+        var action = master._action_script;
+        Game.RunTo(800);
+        Assert.Equal(2, action._state_flip);
+        Assert.False(action._front_flip.activeSelf);
+        Game.RunTo(835);
+        Assert.Equal(0, action._state_flip);
+        Assert.True(action._front_flip.activeSelf);
+        Assert.True(bike.transform.position.z > 3);
+        Assert.Equal(0, bike._dead);
+        NoDriveExceptions();
+    }
+
+    [Fact]
+    public void LeavingTheGroundAreaCrashesAndEndsTheRunWithTheFallStamp()
+    {
+        // Brake held from standstill reverses the bike off the ground's back edge.
+        var (master, bike) = FreeDrive("b@680+300");
+        Game.RunTo(880);
+        Assert.Equal(0, bike._dead);
+        Game.RunTo(900);
+        Assert.Equal(3, bike._dead);
+        Assert.True(bike._obj_ob.activeSelf);
+        Assert.Equal(0, bike._fukki);
+        Game.RunTo(960);
+        Assert.Equal(3, master._state);
+        Assert.True(master._UI_script._menu_crash.activeSelf);
+        Assert.Equal(-1000f, master._time1_1);
+        NoDriveExceptions();
+    }
+
+    [Fact]
+    public void TippingOverWithNoRecoveryLeftEndsTheRunThenRetryRunsTheNextTry()
+    {
+        // Lean held tips the bike; the first crash uses the recovery, the second ends the run.
+        var (master, bike) = FreeDrive("d@700+70", "d@850+70", "enter@1020");
+        var ui = master._UI_script;
+        Game.RunTo(770);
+        Assert.Equal(1, bike._dead);
+        Assert.Equal(1, master._ziko1_1);
+        Game.RunTo(840);
+        Assert.Equal(0, bike._dead);
+        Game.RunTo(1010);
+        Assert.Equal(1, bike._dead);
+        Assert.Equal(3, master._state);
+        Assert.True(ui._menu_crash.activeSelf);
+        Assert.Equal(-100f, master._time1_1);
+        Assert.Equal("UI", master._pi.currentActionMap.name);
+        Game.RunTo(1030);
+        Assert.Equal(2, master._try);
+        Assert.Equal(1, master._state);
+        Assert.False(ui._menu_crash.activeSelf);
+        Assert.Equal(0, bike._dead);
+        Assert.Equal(Vector3.zero, new Vector3(bike.transform.position.x, 0, bike.transform.position.z));
+        NoDriveExceptions();
+    }
+
+    [Fact]
+    public void PauseStopsTimeAndTheMapViewCirclesThenTheRideGoesOn()
+    {
+        var (master, bike) = FreeDrive("escape@720", "downArrow@740", "downArrow@750", "enter@760", "enter@800", "escape@820");
+        Game.RunTo(730);
+        float time = master._time;
+        Assert.True(master._UI_script._menu.activeSelf);
+        Assert.Equal(1, master._pause);
+        Assert.Equal(0f, Time.timeScale);
+        Game.RunTo(770);
+        Assert.True(master._camera_map.enabled);
+        Assert.False(master._camera_bike.enabled);
+        var at = master._camera_map.transform.position;
+        Game.RunTo(790);
+        Assert.NotEqual(at, master._camera_map.transform.position);
+        Assert.Equal(time, master._time);
+        Game.RunTo(810);
+        Assert.False(master._camera_map.enabled);
+        Assert.True(master._camera_bike.enabled);
+        Game.RunTo(850);
+        Assert.False(master._UI_script._menu.activeSelf);
+        Assert.Equal(1f, Time.timeScale);
+        Assert.True(master._time > time);
+        NoDriveExceptions();
+    }
+}
