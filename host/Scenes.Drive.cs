@@ -116,7 +116,26 @@ public static partial class Scenes
         b.Set(b.Get<_arrow_kanri>(), "_tr_goal1", goal1.transform);
         b.Set(b.Get<_arrow_kanri>(), "_tr_goal2", goal2.transform);
         b.Inactive(b.Get<_start>(), "_2ndrun", "_3rdrun");
-        b.Inactive(b.Get<_goal_tutorial>().gameObject);
+
+        // The riding tutorial: its screens on their scripts' objects, the lessons' start pose and
+        // their goal ahead on the ground.
+        var tutorial = b.Get<_tutorial_drive>();
+        var tgoal = b.Get<_goal_tutorial>();
+        b.Set(tutorial, "_obj_goal", tgoal);
+        b.Set(tutorial, "_obj_countdown", b.Get<_countdown>());
+        b.Set(tutorial, "_obj_skip", b.Get<_skip_tutorial>());
+        b.Set(tutorial, "_obj_clear", b.Get<_clear_tutorial>());
+        b.Inactive(tgoal.gameObject, b.Get<_countdown>().gameObject, b.Get<_skip_tutorial>().gameObject, b.Get<_clear_tutorial>().gameObject);
+        tgoal.gameObject.layer = 9;
+        var tt = tgoal.gameObject.AddComponent<BoxCollider>();
+        tt.isTrigger = true;
+        tt.center = new Vector3(0, 1, 0);
+        tt.size = new Vector3(6, 2, 6);
+        tgoal._pos1 = tgoal._pos2 = tgoal._pos3 = tgoal._pos4 = tgoal._pos5 = tgoal._pos6 = new Vector3(0, 0, 30);
+        var lesson = new GameObject("_tr_tutorial");
+        lesson.transform.position = bk.transform.position;
+        for (int i = 1; i <= 6; i++) b.Set(bike, "_tr_tutorial" + i, lesson);
+        b.Set(b.Get<_camera_bike>(), "_tr_tutorial1", lesson);
 
         // Traffic: two cars on waypoints beside the road, shown through _kanri_car.
         var traffic = b.Obj(b.Get<_kanri_car>(), "_obj");

@@ -137,4 +137,41 @@ public class DriveTests
         Assert.True(master._time > time);
         NoDriveExceptions();
     }
+
+    [Fact]
+    public void TutorialLessonTalkSkipCountdownTimedRunToTheGoalClearThenTheNextLesson()
+    {
+        // Free drive's submenu 20 starts lesson one; its talk is read, the skip prompt held, the
+        // goal ridden to and the bike stopped, then the clear menu's 21 moves on.
+        var talk = Enumerable.Range(0, 7).Select(i => "enter@" + (700 + 40 * i));
+        var (master, bike) = FreeDrive(new[] { "downArrow@570", "enter@980+60", "space@1280+110", "b@1390+120", "enter@1570" }.Concat(talk).ToArray());
+        Game.RunTo(700);
+        var tutorial = Game.Find<_tutorial_drive>();
+        Assert.Equal(3, master._t_drive);
+        Assert.True(tutorial._msg_script.gameObject.activeSelf);
+        Assert.Equal(2, master._pause);
+        Game.RunTo(960);
+        Assert.Equal(4, master._t_drive);
+        Assert.True(tutorial._obj_t1.activeSelf);
+        Game.RunTo(1100);
+        Assert.Equal(6, master._t_drive);
+        Assert.True(tutorial._obj_countdown.activeSelf);
+        Game.RunTo(1130);
+        Assert.Equal(7, master._t_drive);
+        Assert.Equal(0, master._pause);
+        Assert.True(tutorial._obj_timer.activeSelf);
+        Game.RunTo(1400);
+        Assert.Equal(8, master._t_drive);
+        Assert.Equal(1, tutorial._goal_script._state);
+        Game.RunTo(1500);
+        Assert.Equal(9, master._t_drive);
+        Assert.True(tutorial._obj_clear.activeSelf);
+        Game.RunTo(1560);
+        Assert.True(tutorial._obj_menu_clear.activeSelf);
+        Game.RunTo(1580);
+        Assert.Equal(13, master._t_drive);
+        Assert.True(tutorial._msg_script.gameObject.activeSelf);
+        Assert.True(master._UI_script._obj_t2.activeSelf);
+        NoDriveExceptions();
+    }
 }
