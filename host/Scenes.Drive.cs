@@ -155,6 +155,10 @@ public static partial class Scenes
         }
         b.Set(master, "_car_script2", car2);
 
+        // The river's water level for weeks 1 to 4.
+        var suii = b.Get<_suii>();
+        (suii._takasa1, suii._takasa2, suii._takasa3, suii._takasa4) = (0, 0.5f, 1, 1.5f);
+
         // Renderers that scripts index into .materials have as many slots as they index.
         Slots(b.Obj(b.Get<_light_brake>(), "_rd"), 2);
         Slots(b.Obj(b.Get<_light_head>(), "_rd"), 2);

@@ -9,11 +9,13 @@ public class DriveTests
     // free drive (18, then 15): the departure logo starts the drive at 609, the bike lands at 669.
     static readonly string[] ToFreeDrive = { "enter@200", "enter@220", "enter@530", "downArrow@545", "enter@560", "enter@580" };
 
-    static (_master master, _bike bike) FreeDrive(params string[] keys)
+    static (_master master, _bike bike) FreeDrive(params string[] keys) => FreeDrive(1, keys);
+
+    static (_master master, _bike bike) FreeDrive(int week, params string[] keys)
     {
         Game.NewSave();
         ES3.Save("_t_shinkou", 8);
-        ES3.Save("_week", 1);
+        ES3.Save("_week", week);
         ES3.Save("_day", 2);
         Game.Start(ToFreeDrive.Concat(keys).ToArray());
         Game.RunTo(600);
@@ -172,6 +174,32 @@ public class DriveTests
         Assert.Equal(13, master._t_drive);
         Assert.True(tutorial._msg_script.gameObject.activeSelf);
         Assert.True(master._UI_script._obj_t2.activeSelf);
+        NoDriveExceptions();
+    }
+
+    [Fact]
+    public void TheWorldFollowsTheWeekAndTheWeather()
+    {
+        var (master, bike) = FreeDrive(1);
+        Game.RunTo(700);
+        // Free drive rides in weather 3: morning sky, weak sun, no storm, no traffic, tail lamp on.
+        Assert.Same(master._sky_morning, RenderSettings.skybox);
+        Assert.Equal(0.17f, master._sun.intensity);
+        Assert.False(master._obj_storm.activeSelf);
+        Assert.False(Game.Find<_kanri_car>()._obj.activeSelf);
+        var brake = Game.Find<_light_brake>();
+        Assert.Same(brake._mt_tail_on, brake._rd.materials[1]);
+        NoDriveExceptions();
+
+        (master, bike) = FreeDrive(3);
+        var higai = Game.Find<_higai>();
+        Assert.True(higai._obj3.activeSelf);
+        Assert.False(higai._obj0.activeSelf || higai._obj1.activeSelf || higai._obj2.activeSelf || higai._obj4.activeSelf);
+        var mts = Game.Find<_higai_materials>();
+        Assert.Same(mts._mt3, mts._rd.materials[mts._number]);
+        Assert.Equal(1f, Game.Find<_suii>()._tr.localPosition.y);
+        Assert.False(Game.Find<_kanri_car>()._obj.activeSelf);
+        Game.RunTo(900);
         NoDriveExceptions();
     }
 }
