@@ -155,6 +155,22 @@ public static partial class Scenes
         }
         b.Set(master, "_car_script2", car2);
 
+        // The prefabs that the drive instantiates: pebbles, the dropped pizza, the splash, the
+        // flip's sparkle and the crash's sparks.
+        var tire = b.Get<_effector_tire>();
+        b.Set(tire, "_stone11", Prefab<_stone>(b));
+        b.Set(tire, "_stone12", Prefab<_stone>(b));
+        b.Set(tire, "_stone13", Prefab<_stone>(b));
+        b.Set(driver, "_pizza", Prefab<_pizza_set>(b));
+        b.Set(driver, "_mizushibuki_day", Prefab<_mizushibuki>(b));
+        var kirakira = Prefab<_kirakira>(b);
+        kirakira._reader = true;
+        kirakira._parent = kirakira.gameObject;
+        b.Set(action, "_kirakira", kirakira);
+        var spark = Prefab<_particle_hibana>(b);
+        spark._rb = spark.gameObject.AddComponent<Rigidbody>();
+        b.Set(b.Get<_particle_crash>(), "_obj", spark);
+
         // The river's water level for weeks 1 to 4.
         var suii = b.Get<_suii>();
         (suii._takasa1, suii._takasa2, suii._takasa3, suii._takasa4) = (0, 0.5f, 1, 1.5f);
@@ -174,6 +190,14 @@ public static partial class Scenes
         c.isTrigger = true;
         c.size = Vector3.one * size;
         return script;
+    }
+
+    /// <summary>A prefab (an asset, out of the scene) holding a script whose fields the builder fills.</summary>
+    static T Prefab<T>(SceneBuilder b) where T : MonoBehaviour
+    {
+        var p = b.New<T>(null, "_prefab" + typeof(T).Name);
+        Player.MakePrefab(p.gameObject);
+        return p;
     }
 
     static void Slots(GameObject g, int n)

@@ -26,7 +26,8 @@ public static partial class Scenes
     /// <summary>Every other component type of the game's scripts; menu cursors come from the table.</summary>
     public static readonly Type[] Action = SceneBuilder.Components()
         .Where(t => !Logo.Contains(t) && !Title.Contains(t) && t != typeof(_waku) && t != typeof(_waku_title)
-            && t != typeof(_guzai) && t != typeof(_material_koukyuu)).ToArray(); // toppings: prefabs only
+            && t != typeof(_guzai) && t != typeof(_material_koukyuu) // toppings: prefabs only
+            && t != typeof(_stone) && t != typeof(_pizza_set) && t != typeof(_mizushibuki) && t != typeof(_kirakira) && t != typeof(_particle_hibana)).ToArray(); // the drive's prefabs
 
     static void BuildAction()
     {
