@@ -26,8 +26,8 @@ public static partial class Scenes
         b.Set(bike, "_tr", bk);
         b.Set(bike, "_rb", bk.AddComponent<Rigidbody>());
         var body = bk.AddComponent<BoxCollider>();
-        body.center = new Vector3(0, 0.5f, 0);
-        body.size = new Vector3(0.4f, 1, 1.6f);
+        body.center = new Vector3(0, 0.9f, 0);
+        body.size = new Vector3(0.5f, 1.8f, 1.6f);
         b.Input.AddActionListener("Handle", bike._handle);
         b.Input.AddActionListener("Balance", bike._balance);
         foreach (var (owner, field) in new (Component, string)[] { (master, "_tr_bike"), (b.Get<_goal>(), "_tr_bike"),
@@ -49,7 +49,7 @@ public static partial class Scenes
         foreach (var p in probes)
             b.Set(rear, p, Probe(p == probes[0] ? b.Get<_hantei_rear>() : b.New<_hantei_rear>(rear.gameObject, p),
                 rear.gameObject, new Vector3(0, 0.05f, -0.6f), 0.3f));
-        var driver = Probe(b.Get<_driver_hantei>(), bk, new Vector3(0, 1.6f, -0.2f), 0.5f);
+        var driver = Probe(b.Get<_driver_hantei>(), bk, new Vector3(0, 1.5f, 0), 0.55f);
         Probe(b.Get<_syototsu_hantei>(), bk, new Vector3(0, 0.6f, 0.9f), 0.3f);
         b.Inactive(driver, "_obj_fukitobi", "_obj_tire_front_crash", "_obj_tire_rear_crash", "_obj_handle_crash",
             "_obj_tank_crash", "_obj_seat_crash", "_obj_box_crash");
@@ -84,8 +84,8 @@ public static partial class Scenes
         // the ground layers, and the arrows that point at them.
         var goal1 = b.Get<_goal>();
         var goal2 = b.New<_goal>();
-        goal2._number = 2;
         goal1._number = 1;
+        goal2._number = 2;
         var markers = new Transform[12];
         for (int i = 0; i < 12; i++)
         {
@@ -116,7 +116,26 @@ public static partial class Scenes
         b.Set(b.Get<_arrow_kanri>(), "_tr_goal1", goal1.transform);
         b.Set(b.Get<_arrow_kanri>(), "_tr_goal2", goal2.transform);
         b.Inactive(b.Get<_start>(), "_2ndrun", "_3rdrun");
-        b.Inactive(b.Get<_goal_tutorial>().gameObject);
+
+        // The riding tutorial: its screens on their scripts' objects, the lessons' start pose and
+        // their goal ahead on the ground.
+        var tutorial = b.Get<_tutorial_drive>();
+        var tgoal = b.Get<_goal_tutorial>();
+        b.Set(tutorial, "_obj_goal", tgoal);
+        b.Set(tutorial, "_obj_countdown", b.Get<_countdown>());
+        b.Set(tutorial, "_obj_skip", b.Get<_skip_tutorial>());
+        b.Set(tutorial, "_obj_clear", b.Get<_clear_tutorial>());
+        b.Inactive(tgoal.gameObject, b.Get<_countdown>().gameObject, b.Get<_skip_tutorial>().gameObject, b.Get<_clear_tutorial>().gameObject);
+        tgoal.gameObject.layer = 9;
+        var tt = tgoal.gameObject.AddComponent<BoxCollider>();
+        tt.isTrigger = true;
+        tt.center = new Vector3(0, 1, 0);
+        tt.size = new Vector3(6, 2, 6);
+        tgoal._pos1 = tgoal._pos2 = tgoal._pos3 = tgoal._pos4 = tgoal._pos5 = tgoal._pos6 = new Vector3(0, 0, 30);
+        var lesson = new GameObject("_tr_tutorial");
+        lesson.transform.position = bk.transform.position;
+        for (int i = 1; i <= 6; i++) b.Set(bike, "_tr_tutorial" + i, lesson);
+        b.Set(b.Get<_camera_bike>(), "_tr_tutorial1", lesson);
 
         // Traffic: two cars on waypoints beside the road, shown through _kanri_car.
         var traffic = b.Obj(b.Get<_kanri_car>(), "_obj");
@@ -136,6 +155,26 @@ public static partial class Scenes
         }
         b.Set(master, "_car_script2", car2);
 
+        // The prefabs that the drive instantiates: pebbles, the dropped pizza, the splash, the
+        // flip's sparkle and the crash's sparks.
+        var tire = b.Get<_effector_tire>();
+        b.Set(tire, "_stone11", Prefab<_stone>(b));
+        b.Set(tire, "_stone12", Prefab<_stone>(b));
+        b.Set(tire, "_stone13", Prefab<_stone>(b));
+        b.Set(driver, "_pizza", Prefab<_pizza_set>(b));
+        b.Set(driver, "_mizushibuki_day", Prefab<_mizushibuki>(b));
+        var kirakira = Prefab<_kirakira>(b);
+        kirakira._reader = true;
+        kirakira._parent = kirakira.gameObject;
+        b.Set(action, "_kirakira", kirakira);
+        var spark = Prefab<_particle_hibana>(b);
+        spark._rb = spark.gameObject.AddComponent<Rigidbody>();
+        b.Set(b.Get<_particle_crash>(), "_obj", spark);
+
+        // The river's water level for weeks 1 to 4.
+        var suii = b.Get<_suii>();
+        (suii._takasa1, suii._takasa2, suii._takasa3, suii._takasa4) = (0, 0.5f, 1, 1.5f);
+
         // Renderers that scripts index into .materials have as many slots as they index.
         Slots(b.Obj(b.Get<_light_brake>(), "_rd"), 2);
         Slots(b.Obj(b.Get<_light_head>(), "_rd"), 2);
@@ -151,6 +190,14 @@ public static partial class Scenes
         c.isTrigger = true;
         c.size = Vector3.one * size;
         return script;
+    }
+
+    /// <summary>A prefab (an asset, out of the scene) holding a script whose fields the builder fills.</summary>
+    static T Prefab<T>(SceneBuilder b) where T : MonoBehaviour
+    {
+        var p = b.New<T>(null, "_prefab" + typeof(T).Name);
+        Player.MakePrefab(p.gameObject);
+        return p;
     }
 
     static void Slots(GameObject g, int n)
