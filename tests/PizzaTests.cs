@@ -123,6 +123,61 @@ public class PizzaTests
         NoExceptions();
     }
 
+    /// <summary>Week 1 day 2's order list with the save given; the customer picked (1-3) is accepted and the pizza screen opens.</summary>
+    static _UI_pizza Order(int customer, params object[] save)
+    {
+        Start(new object[] { "_t_shinkou", 8, "_week", 1, "_day", 2, "_time_table", 1 }.Concat(save).ToArray());
+        Game.RunTo(430);
+        var ui = Game.Find<_UI_action>();
+        Game.PressUntil("enter", () => ui._shop_menu_main2.activeSelf);
+        Game.Press("enter");                  // 13: the order list
+        Pick(customer - 1);                   // the customer's map
+        Game.Press("enter");                  // accept (8)
+        return Game.Find<_black>()._UI_pizza_script;
+    }
+
+    /// <summary>From the order talk through the memorise time to the dough menu.</summary>
+    static void ToDough(_UI_pizza p) => Game.PressUntil("enter", () => p._obj_menu_dough.activeSelf, 4000);
+
+    /// <summary>A menu entry: down count times, then Submit.</summary>
+    static void Pick(int down)
+    {
+        for (int i = 0; i < down; i++) Game.Press("downArrow");
+        Game.Press("enter");
+    }
+
+    [Fact]
+    public void PizzaScreenReadsTheOrderStoresTheRecipeThenCountsDownAndTimesTheMemorising()
+    {
+        var p = Order(1);
+        var master = Game.Find<_master>();
+        Game.PressUntil("enter", () => p._state == 2);
+        Assert.Equal("The order is <color=red>Margherita Pizza</color>！", p._msg_script._string1_1);
+        Game.PressUntil("enter", () => p._state == 3);
+        Assert.True(p._obj_countdown.activeSelf);
+        Assert.Equal("3", p._text_timer.text);
+        Game.RunTo(Time.frameCount + 70);
+        Assert.Equal("1", p._text_timer.text);
+        Game.RunTo(Time.frameCount + 30);
+        Assert.Equal(4, p._state);
+        Assert.True(p._obj_kadai.activeSelf && p._obj_timer.activeSelf);
+        // The recipe card, shown now, stores what the order expects.
+        Assert.Equal((1, 1, 0, 0), (master._order1_dough, master._order1_sauce, master._order1_c2, master._order2_dough));
+        Assert.Equal(18, master._order1_c1 + master._order1_v2);
+        Game.RunTo(Time.frameCount + 400);
+        Assert.InRange(p._tr_timer.sizeDelta.x, 1300, 1500);
+        Game.RunTo(Time.frameCount + 400);
+        Assert.Equal(5, p._state);
+        Assert.False(p._obj_kadai.activeSelf);
+        Assert.Equal("It's Over! Over!", p._msg_script._string1_1);
+        Game.PressUntil("enter", () => p._state == 6);
+        Assert.Equal(60 + 20 * 18, p._yosan1);
+        Assert.EndsWith("The budget is <color=red>420G</color>！", p._msg_script._string1_2);
+        ToDough(p);
+        Assert.True(p._obj_money.activeSelf);
+        NoExceptions();
+    }
+
     static readonly string[] Mine = { "_UI_pizza.", "_guzai.", "_dough.", "_sauce.", "_money.", "_recipe.", "_UI_foodshop.", "_foodshop.",
         "_money_value.", "_inventory.", "_new_foodshop.", "_message.", "_waku.", "_cost_hyoji." };
 
