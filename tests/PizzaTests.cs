@@ -137,7 +137,7 @@ public class PizzaTests
     }
 
     /// <summary>From the order talk through the memorise time to the dough menu.</summary>
-    static void ToDough(_UI_pizza p) => Game.PressUntil("enter", () => p._obj_menu_dough.activeSelf, 4000);
+    static void ToDough(_UI_pizza p) => Game.PressUntil("enter", () => p._obj_menu_dough.activeInHierarchy, 4000);
 
     /// <summary>A menu entry: down count times, then Submit.</summary>
     static void Pick(int down)
@@ -175,6 +175,30 @@ public class PizzaTests
         Assert.EndsWith("The budget is <color=red>420G</color>！", p._msg_script._string1_2);
         ToDough(p);
         Assert.True(p._obj_money.activeSelf);
+        NoExceptions();
+    }
+
+    [Fact]
+    public void ChicagoDoughIsChargedAndSkipsToToppingsThenTheSauceIsChargedAndTheMoneySettled()
+    {
+        var p = Order(1, "_money", 100);
+        var master = Game.Find<_master>();
+        ToDough(p);
+        Pick(2);                              // 3: Chicago, 70
+        Assert.Equal(70, p._shiyoukingaku);
+        Game.RunTo(Time.frameCount + 30);     // the dough lands
+        Assert.True(p._obj_menu_guzai.activeSelf);
+        Assert.False(p._obj_menu_sauce.activeSelf);
+        Pick(4);                              // 58: bake, but the sauce is missing
+        Assert.True(p._obj_keikoku_sauce.activeSelf);
+        Game.Press("enter");
+        Assert.True(p._obj_menu_sauce.activeSelf);
+        Pick(1);                              // 5: salsa, 30
+        Assert.Equal((3, 2), (p._type_dough1, p._type_sauce1));
+        Assert.Equal(100, p._shiyoukingaku);
+        Game.RunTo(Time.frameCount + 60);     // the sauce lands: the pizza is done
+        Assert.Equal(100 + p._yosan1 - 100, master._money);
+        Assert.Equal(13, p._state);
         NoExceptions();
     }
 
