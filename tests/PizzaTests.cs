@@ -202,6 +202,58 @@ public class PizzaTests
         NoExceptions();
     }
 
+    /// <summary>Italian dough and tomato sauce, then the topping categories' menu.</summary>
+    static void DoughAndSauce(_UI_pizza p, int dough = 0, int sauce = 0)
+    {
+        ToDough(p);
+        Pick(dough);
+        Game.RunTo(Time.frameCount + 30);
+        Pick(sauce);
+        Game.RunTo(Time.frameCount + 60);
+    }
+
+    /// <summary>From a topping in the hand back to the categories, bake (58) and confirm; into the oven.</summary>
+    static void Bake()
+    {
+        Game.Press("backspace");
+        Game.Press("backspace");
+        Pick(4);
+        Game.Press("enter");
+        Game.RunTo(Time.frameCount + 100);
+    }
+
+    static List<_guzai> Toppings() => Player.Objects().Select(g => g.GetComponent<_guzai>()).Where(g => g != null).ToList();
+
+    [Fact]
+    public void NavigateMovesTheHandSubmitDropsToppingsOnThePizzaAndAPremiumOneUsesTheStock()
+    {
+        var p = Order(1, "_mochimono_cheese1", 1);
+        var master = Game.Find<_master>();
+        DoughAndSauce(p);
+        Pick(0);                              // 13: cheese
+        Pick(0);                              // 18: mozzarella
+        Game.Press("tab");                    // premium: one in stock
+        Assert.Equal(1, p._use_koukyuu_cheese1);
+        Game.Press("enter");
+        Assert.Equal(0, master._mochimono_cheese1);
+        Assert.Equal(0, p._use_koukyuu_cheese1);
+        Assert.Equal(60, p._shiyoukingaku);
+        var hand = p._guzai_script1.transform;
+        float x = hand.position.x;
+        Game.Press("rightArrow", 15);
+        Assert.Equal(x + 0.1f, hand.position.x, 3);
+        Game.Press("enter");
+        Assert.Equal(80, p._shiyoukingaku);
+        var drops = Toppings();
+        Assert.Equal(2, p._haichi_kosuu1);
+        Assert.Equal(new[] { 1, 0 }, drops.Select(g => g._koukyuu));
+        Assert.All(drops, g => Assert.Same(p._tr_guzai1, g.transform.parent));
+        Assert.Equal(0.1f, drops[1].transform.position.x - drops[0].transform.position.x, 3);
+        Bake();                               // in the oven a premium one counts ten
+        Assert.Equal(11, p._guzai1_cheese1);
+        NoExceptions();
+    }
+
     static readonly string[] Mine = { "_UI_pizza.", "_guzai.", "_dough.", "_sauce.", "_money.", "_recipe.", "_UI_foodshop.", "_foodshop.",
         "_money_value.", "_inventory.", "_new_foodshop.", "_message.", "_waku.", "_cost_hyoji." };
 
