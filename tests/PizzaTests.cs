@@ -254,6 +254,50 @@ public class PizzaTests
         NoExceptions();
     }
 
+    [Fact]
+    public void AToppingBeyondTheBudgetPlusTheMoneyIsRefused()
+    {
+        // Budget 420 and 40G: after dough and sauce (60) eight pineapples (50) reach 460; the ninth is refused.
+        var p = Order(1, "_money", 40);
+        DoughAndSauce(p);
+        Pick(3);                              // 16: vegetables
+        Pick(7);                              // 55: pineapple
+        for (int i = 0; i < 9; i++) Game.Press("enter");
+        Assert.Equal(460, p._shiyoukingaku);
+        Assert.Equal(8, p._haichi_kosuu1);
+        Assert.Equal(8, Toppings().Count);
+        NoExceptions();
+    }
+
+    [Fact]
+    public void TwoOrdersAreMadeInTurnBakedScoredAndSettledThenTheRiderLeaves()
+    {
+        // Customer 3 orders pizza 3 twice: American dough (2), barbecue sauce (3), mozzarella, pepperoni, bell pepper.
+        var p = Order(3, "_money", 100);
+        var master = Game.Find<_master>();
+        var black = Game.Find<_black>();
+        DoughAndSauce(p);                     // Italian and tomato: both wrong
+        Pick(4);
+        Game.Press("enter");                  // the first pizza is done: the second order's turn
+        Game.PressUntil("enter", () => p._phase == 2 && p._obj_menu_dough.activeInHierarchy);
+        DoughAndSauce(p, 1, 2);               // American and barbecue
+        Pick(3);
+        Pick(5);                              // 53: parsley, mozzarella's pairing
+        Game.Press("enter");
+        Bake();
+        int Ordered(int n) => n == 1 ? master._order1_c1 + master._order1_m2 + master._order1_v1 : master._order2_c1 + master._order2_m2 + master._order2_v1;
+        // None of the ordered toppings: less than half of each costs 7 a piece.
+        Assert.Equal(100 - 20 - 30 - 7 * Ordered(1), master._hyoka_pizza1);
+        Assert.Equal(100 - 7 * Ordered(2) + 1.5f, master._hyoka_pizza2);
+        Assert.Equal((1, 0), (master._mariage1_unlock, master._mariage2_unlock));
+        Assert.Equal(100 + p._yosan1 - 60 + p._yosan2 - 80, master._money);
+        Game.PressUntil("enter", () => black._state == 8);
+        Game.RunTo(Time.frameCount + 60);
+        Assert.False(black._obj_make_pizza.activeSelf);
+        Assert.Equal(2, master._target);
+        NoExceptions();
+    }
+
     static readonly string[] Mine = { "_UI_pizza.", "_guzai.", "_dough.", "_sauce.", "_money.", "_recipe.", "_UI_foodshop.", "_foodshop.",
         "_money_value.", "_inventory.", "_new_foodshop.", "_message.", "_waku.", "_cost_hyoji." };
 
