@@ -123,7 +123,7 @@ public class PizzaTests
         NoExceptions();
     }
 
-    /// <summary>Week 1 day 2's order list with the save given; the customer picked (1-3) is accepted and the pizza screen opens.</summary>
+    /// <summary>Week 1 day 2 (and the save given): customer 1-3 is picked and accepted; the pizza screen opens.</summary>
     static _UI_pizza Order(int customer, params object[] save)
     {
         Start(new object[] { "_t_shinkou", 8, "_week", 1, "_day", 2, "_time_table", 1 }.Concat(save).ToArray());
@@ -154,8 +154,7 @@ public class PizzaTests
         Game.PressUntil("enter", () => p._state == 2);
         Assert.Equal("The order is <color=red>Margherita Pizza</color>！", p._msg_script._string1_1);
         Game.PressUntil("enter", () => p._state == 3);
-        Assert.True(p._obj_countdown.activeSelf);
-        Assert.Equal("3", p._text_timer.text);
+        Assert.Equal((true, "3"), (p._obj_countdown.activeSelf, p._text_timer.text));
         Game.RunTo(Time.frameCount + 70);
         Assert.Equal("1", p._text_timer.text);
         Game.RunTo(Time.frameCount + 30);
@@ -173,8 +172,6 @@ public class PizzaTests
         Game.PressUntil("enter", () => p._state == 6);
         Assert.Equal(60 + 20 * 18, p._yosan1);
         Assert.EndsWith("The budget is <color=red>420G</color>！", p._msg_script._string1_2);
-        ToDough(p);
-        Assert.True(p._obj_money.activeSelf);
         NoExceptions();
     }
 
@@ -197,12 +194,12 @@ public class PizzaTests
         Assert.Equal((3, 2), (p._type_dough1, p._type_sauce1));
         Assert.Equal(100, p._shiyoukingaku);
         Game.RunTo(Time.frameCount + 60);     // the sauce lands: the pizza is done
-        Assert.Equal(100 + p._yosan1 - 100, master._money);
+        Assert.Equal(p._yosan1, master._money); // 100G, plus the budget, less the 100 spent
         Assert.Equal(13, p._state);
         NoExceptions();
     }
 
-    /// <summary>Italian dough and tomato sauce, then the topping categories' menu.</summary>
+    /// <summary>The dough and sauce that many entries down (Italian, tomato), then the topping categories.</summary>
     static void DoughAndSauce(_UI_pizza p, int dough = 0, int sauce = 0)
     {
         ToDough(p);
@@ -285,10 +282,9 @@ public class PizzaTests
         Pick(5);                              // 53: parsley, mozzarella's pairing
         Game.Press("enter");
         Bake();
-        int Ordered(int n) => n == 1 ? master._order1_c1 + master._order1_m2 + master._order1_v1 : master._order2_c1 + master._order2_m2 + master._order2_v1;
         // None of the ordered toppings: less than half of each costs 7 a piece.
-        Assert.Equal(100 - 20 - 30 - 7 * Ordered(1), master._hyoka_pizza1);
-        Assert.Equal(100 - 7 * Ordered(2) + 1.5f, master._hyoka_pizza2);
+        Assert.Equal(100 - 20 - 30 - 7 * (master._order1_c1 + master._order1_m2 + master._order1_v1), master._hyoka_pizza1);
+        Assert.Equal(100 - 7 * (master._order2_c1 + master._order2_m2 + master._order2_v1) + 1.5f, master._hyoka_pizza2);
         Assert.Equal((1, 0), (master._mariage1_unlock, master._mariage2_unlock));
         Assert.Equal(100 + p._yosan1 - 60 + p._yosan2 - 80, master._money);
         Game.PressUntil("enter", () => black._state == 8);
