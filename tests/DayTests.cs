@@ -51,6 +51,59 @@ public class DayTests
         Assert.Empty(Player.exceptions);
     }
 
+    static void Wait(System.Func<bool> done)
+    {
+        for (int end = Time.frameCount + 3000; !done() && Time.frameCount < end;) Game.RunTo(Time.frameCount + 1);
+        Assert.True(done(), "not there by frame " + Time.frameCount);
+    }
+
+    [Fact]
+    public void AnEmptyNameBecomesTheDefaultThenTheFirstMorningsRidingTutorialRunsSixLessonsToTheClosingTalk()
+    {
+        var black = NewGame();
+        var op = black._obj_opening.GetComponent<_opening>();
+        var master = Game.Find<_master>();
+        var ui = Game.Find<_UI_action>();
+        Game.PressUntil("enter", () => op._obj_input.activeSelf);
+        Game.Press("upArrow", 3);
+        Game.Press("leftArrow", 3);           // apply, nothing typed
+        Game.Press("enter");
+        Assert.Equal("The Dark Rikishi", master._name_player);
+        Game.PressUntil("enter", () => op._obj_mondai.activeSelf);
+        Game.PressUntil("enter", () => black._state == 0 && ui._obj_msg.activeSelf, 4000);
+        Assert.Equal(1, master._t_drive);     // closing the first morning's talk starts the lessons' ride
+        _tutorial_drive tutorial = null;
+        for (int lesson = 1; lesson <= 6; lesson++)
+        {
+            int at = 10 * (lesson - 1);
+            if (lesson > 1) Wait(() => master._t_drive == at + 3);
+            Game.PressUntil("enter", () => master._t_drive == at + 4);   // the lesson's talk
+            tutorial ??= Game.Find<_tutorial_drive>();
+            Wait(() => master._t_drive == at + 5);
+            Game.Press("enter", 60);          // the skip prompt held
+            Wait(() => master._t_drive == at + 7);
+            Assert.True(tutorial._obj_timer.activeSelf);
+            Game.Press("space", 110);         // to the goal; lesson one then stops
+            if (lesson == 1) Game.Press("b", 120);
+            Wait(() => master._t_drive == at + 9);
+            Assert.True(tutorial._obj_clear.activeSelf);
+            if (lesson == 6) break;
+            Wait(() => tutorial._obj_menu_clear.activeSelf);
+            Game.RunTo(Time.frameCount + 10);
+            Game.Press("enter");              // 21: the next lesson
+        }
+        Wait(() => master._t_drive == 61);    // the first time through: the closing talk
+        Assert.Equal(2, master._t_shinkou);
+        Assert.Equal("Alright! That’s it, you’re done!", tutorial._msg_script._string1_1);
+        Game.PressUntil("enter", () => master._t_drive == 0);
+        Assert.False(master._obj_t_drive.activeSelf);
+        Assert.Equal(1, master._time_table);
+        Game.RunTo(Time.frameCount + 400);    // back at the shop: the first order's talk
+        Assert.Equal(3, master._t_shinkou);
+        Assert.True(ui._obj_msg.activeSelf);
+        Assert.Empty(Player.exceptions);
+    }
+
     [Fact]
     public void MorningTalkPaysTheWeekThenMenusLeadToDayTimeAndFreeDrive()
     {

@@ -178,6 +178,34 @@ public class DriveTests
     }
 
     [Fact]
+    public void TutorialLessonNotReachedInTimeTimesOutShowsTheTipThenTheCrashMenusRetryGoesBackToTheLesson()
+    {
+        // Lesson one's talk read and its skip prompt held, then no throttle: its 10.5 s run out.
+        var talk = Enumerable.Range(0, 7).Select(i => "enter@" + (700 + 40 * i));
+        var (master, bike) = FreeDrive(new[] { "downArrow@570", "enter@980+60", "enter@1885" }.Concat(talk).ToArray());
+        var ui = master._UI_script;
+        Game.RunTo(1130);
+        var tutorial = Game.Find<_tutorial_drive>();
+        Assert.Equal(7, master._t_drive);
+        Game.RunTo(1760);
+        Assert.Equal(10, master._t_drive);
+        Assert.True(tutorial._obj_timeout.activeSelf);
+        Assert.False(tutorial._obj_timer.activeSelf);
+        Assert.Equal(2, master._pause);
+        Game.RunTo(1820);
+        Assert.True(ui._obj_tips1.activeSelf);
+        Assert.False(ui._obj_menu_t_drive_crash.activeSelf);
+        Game.RunTo(1880);
+        Assert.True(ui._obj_menu_t_drive_crash.activeSelf);
+        Game.RunTo(1890);                     // 5: the lesson again from its panel
+        Assert.Equal(4, master._t_drive);
+        Assert.Equal(2, master._try);
+        Assert.True(tutorial._obj_t1.activeSelf);
+        Assert.False(tutorial._obj_timeout.activeSelf || ui._obj_tips1.activeSelf || ui._obj_menu_t_drive_crash.activeSelf);
+        NoDriveExceptions();
+    }
+
+    [Fact]
     public void TheWorldFollowsTheWeekAndTheWeather()
     {
         var (master, bike) = FreeDrive(1);
