@@ -39,6 +39,8 @@ public class DriveTests
         Assert.Equal(2, master._state);
         Assert.True(master._camera_bike.enabled);
         Assert.True(start._go.activeSelf);
+        Assert.Equal(0, master._order_pizza1);  // free drive: no order, no delivery timer
+        Assert.False(master._timer.activeSelf);
         Game.RunTo(820);
         Assert.True(bike._gear >= 2);
         Assert.InRange(bike.transform.position.z, 20f, 60f);
@@ -71,10 +73,10 @@ public class DriveTests
     }
 
     [Fact]
-    public void LeavingTheGroundAreaCrashesAndEndsTheRunWithTheFallStamp()
+    public void LeavingTheGroundAreaCrashesAndEndsTheRunWithTheFallStampThenGivingUpGoesBackToTheShop()
     {
         // Brake held from standstill reverses the bike off the ground's back edge.
-        var (master, bike) = FreeDrive("b@680+300");
+        var (master, bike) = FreeDrive("b@680+300", "downArrow@970", "enter@990");
         Game.RunTo(880);
         Assert.Equal(0, bike._dead);
         Game.RunTo(900);
@@ -85,6 +87,12 @@ public class DriveTests
         Assert.Equal(3, master._state);
         Assert.True(master._UI_script._menu_crash.activeSelf);
         Assert.Equal(-1000f, master._time1_1);
+        Game.RunTo(1000);                     // 12: give up; with no order the run ends at once
+        Assert.Equal(1, Game.Find<_black>()._state);
+        Game.RunTo(1100);                     // back at the shop's morning menu
+        Assert.Equal(0, master._state);
+        Assert.False(master._UI_script._menu_crash.activeSelf);
+        Assert.True(master._UI_script._shop_menu_main.activeSelf);
         NoDriveExceptions();
     }
 
