@@ -73,10 +73,10 @@ public class DriveTests
     }
 
     [Fact]
-    public void LeavingTheGroundAreaCrashesAndEndsTheRunWithTheFallStampThenGivingUpGoesBackToTheShop()
+    public void LeavingTheGroundAreaCrashesAndEndsTheRunWithTheFallStampThenGivingUpGoesBackToTheMorningMenuWhoseQuitEndsTheRun()
     {
         // Brake held from standstill reverses the bike off the ground's back edge.
-        var (master, bike) = FreeDrive("b@680+300", "downArrow@970", "enter@990");
+        var (master, bike) = FreeDrive("b@680+300", "downArrow@970", "enter@990", "upArrow@1110", "enter@1130");
         Game.RunTo(880);
         Assert.Equal(0, bike._dead);
         Game.RunTo(900);
@@ -93,6 +93,9 @@ public class DriveTests
         Assert.Equal(0, master._state);
         Assert.False(master._UI_script._menu_crash.activeSelf);
         Assert.True(master._UI_script._shop_menu_main.activeSelf);
+        Assert.False(Player.quitRequested);
+        Game.RunTo(1140);                     // the menu's last entry, 17: quit ends the run
+        Assert.True(Player.quitRequested);
         NoDriveExceptions();
     }
 
