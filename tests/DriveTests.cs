@@ -240,5 +240,41 @@ public class DriveTests
         Assert.False(Game.Find<_kanri_car>()._obj.activeSelf);
         Game.RunTo(900);
         NoDriveExceptions();
+
+        // Week 1, the first customer's order: its pizza made (Italian, tomato, baked at once) and
+        // ridden in weather 1: sunny sky, storm shown, and the traffic driving its waypoints.
+        Game.NewSave();
+        ES3.Save("_t_shinkou", 8);
+        ES3.Save("_week", 1);
+        ES3.Save("_day", 2);
+        ES3.Save("_time_table", 1);
+        Game.Start("enter@200", "enter@220");
+        Game.RunTo(430);
+        var ui = Game.Find<_UI_action>();
+        master = Game.Find<_master>();
+        Game.PressUntil("enter", () => ui._shop_menu_main2.activeSelf);
+        Game.Press("enter");                  // 13, customer 1 (101), accept (8)
+        Game.Press("enter");
+        Game.Press("enter");
+        var pizza = Game.Find<_black>()._UI_pizza_script;
+        Game.PressUntil("enter", () => pizza._obj_menu_dough.activeInHierarchy, 4000);
+        Game.Press("enter");
+        Game.RunTo(Time.frameCount + 30);
+        Game.Press("enter");
+        Game.RunTo(Time.frameCount + 60);
+        for (int i = 0; i < 4; i++) Game.Press("downArrow");
+        Game.Press("enter");                  // 58: bake, and confirm
+        Game.Press("enter");
+        Game.PressUntil("enter", () => master._state == 2, 4000);
+        Assert.Equal(1, master._order_weather);
+        Assert.Same(master._sky_sunny, RenderSettings.skybox);
+        Assert.True(master._obj_storm.activeSelf);
+        Assert.True(Game.Find<_kanri_car>()._obj.activeSelf);
+        var cars = new[] { Game.Find<_car>(), master._car_script2 };
+        var from = cars.Select(c => c.transform.position.z).ToArray();
+        Game.RunTo(Time.frameCount + 120);
+        Assert.All(cars, c => Assert.Equal(2, c._state));
+        Assert.All(Enumerable.Range(0, 2), i => Assert.True(cars[i].transform.position.z > from[i] + 40));
+        NoDriveExceptions();
     }
 }
