@@ -7,7 +7,7 @@ using UnityEngine.InputSystem;
 /// <summary>
 /// The game's start, as the Unity player would be: registers the scene builders, loads "logo" and
 /// runs frames (60 a second of game time) until the frame count or Application.Quit.
-/// Usage: host [--frames N] [--save DIR] [key@frame[+held] ...], keys named as in the
+/// Usage: host [--frames N] [--save DIR] [--demo] [key@frame[+held] ...], keys named as in the
 /// .inputactions file (enter, backspace, escape, upArrow, downArrow, leftArrow, rightArrow, ...).
 /// </summary>
 public static class Program
@@ -19,6 +19,7 @@ public static class Program
         for (int i = 0; i < args.Length; i++)
         {
             if (args[i] == "--frames") frames = int.Parse(args[++i]);
+            else if (args[i] == "--demo") Scenes.Demo = true;
             else if (args[i] == "--save") Application.persistentDataPath = System.IO.Path.GetFullPath(args[++i]);
             else presses.Add(ParseKey(args[i]));
         }

@@ -55,6 +55,13 @@ public static partial class Scenes
         b.Set(ui, "_obj_staffcard", b.Get<_staffcard>());
         b.Set(ui, "_result", b.Get<_result>());
         b.Set(ui, "_obj_demo", b.Get<_demo>());
+        master._demo = Demo;
+        // The demo build's closing panel: its skip prompt is the _skip_tutorial it reads.
+        var demo = b.Get<_demo>();
+        var skip = b.New<_skip_tutorial>(demo.gameObject, "_obj_skip");
+        b.Set(demo, "_obj_skip", skip);
+        b.Set(demo, "_skip_script", skip);
+        b.Inactive(demo, "_obj_setsumei", "_obj_skip");
 
         // The map view: order 1 and 2 each with its map, recipe card and picture (the scene's own
         // recipe card is the pizza screen's).

@@ -16,6 +16,9 @@ public static partial class Scenes
         typeof(_karaoke), typeof(_mask_karaoke), typeof(_pizza_face), typeof(_bandaid), typeof(_keikoku_fps),
     };
 
+    /// <summary>The demo build: its title's and action scene's masters have _demo ticked.</summary>
+    public static bool Demo;
+
     public static void Register()
     {
         Player.RegisterScene("logo", BuildLogo);
@@ -50,6 +53,7 @@ public static partial class Scenes
         var b = new SceneBuilder(Title);
         var master = b.Get<_master_title>();
         var ui = b.Get<_UI_title>();
+        master._demo = Demo;
         b.Input.AddActionListener("Navigate", master._navigate);
         Cursor<_waku_title>(b, b.Obj(ui, "_obj_menu_title"), 17, 18, 19, 50, 52);
         Cursor<_waku_title>(b, b.Obj(ui, "_obj_option"), 21, 22, 23, 24, 25, 28, 26, 27, 20);

@@ -217,6 +217,51 @@ public class DriveTests
     }
 
     [Fact]
+    public void TheDemoBuildEndsStorysStep6OnTheDemoPanelWhoseSkipGoesBackToATitleThatWipesTheProgress()
+    {
+        // The demo build's action scene, built by the host, from the save after the interview
+        // (step 5, week 1 day 2): the morning talk, free drive, then give up from the pause menu.
+        Game.NewSave();
+        ES3.Save("_t_shinkou", 5);
+        ES3.Save("_week", 1);
+        ES3.Save("_day", 2);
+        Scenes.Demo = true;
+        try
+        {
+            Game.Start();
+            Player.LoadNow("action");
+            var ui = Game.Find<_UI_action>();
+            var master = Game.Find<_master>();
+            Game.PressUntil("enter", () => ui._shop_menu_main.activeSelf);
+            Assert.Equal(6, master._t_shinkou);
+            Game.Press("downArrow", 3);
+            Game.Press("enter");              // 18, then 15
+            Game.Press("enter");
+            Game.RunTo(Time.frameCount + 120);
+            Game.Press("escape");
+            for (int i = 0; i < 3; i++) Game.Press("downArrow", 3);
+            Game.Press("enter");              // 12
+            var demo = Game.Find<_demo>();
+            Assert.True(ui._obj_demo.activeSelf && demo._obj_logo.activeSelf);
+            Assert.Equal((0, 6), (master._state, master._t_shinkou));
+            Game.RunTo(Time.frameCount + 300);
+            Assert.True(demo._obj_setsumei.activeSelf);
+            Assert.False(demo._obj_logo.activeSelf || demo._obj_skip.activeSelf);
+            Game.RunTo(Time.frameCount + 200);
+            Assert.True(demo._obj_skip.activeSelf);
+            Game.Press("enter", 60);          // the skip prompt held
+            Game.RunTo(Time.frameCount + 5);
+            Assert.Equal("title", Player.sceneName);
+            var title = Game.Find<_master_title>();
+            Assert.True(title._obj_demo.activeSelf && title._obj_fps.activeSelf);
+            Assert.Equal(0, ES3.Load("_t_shinkou", -1));
+            Game.RunTo(Time.frameCount + 300);
+        }
+        finally { Scenes.Demo = false; }
+        NoDriveExceptions();
+    }
+
+    [Fact]
     public void TheWorldFollowsTheWeekAndTheWeather()
     {
         var (master, bike) = FreeDrive(1);
