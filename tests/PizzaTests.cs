@@ -106,7 +106,7 @@ public class PizzaTests
     }
 
     [Fact]
-    public void InterviewCutsceneEndsWithStep5AndANewDay()
+    public void InterviewCutsceneEndsWithStep5AndANewDayOpenedByTheCameraTour()
     {
         // Story step 4: closing the evening talk takes the shopkeeper to Marco's (_black 100).
         Start(new object[] { "_t_shinkou", 4, "_week", 1, "_day", 1, "_time_table", 2, "_t_foodshop", 1 }, Presses("enter", 570, 44, 50));
@@ -120,7 +120,16 @@ public class PizzaTests
         Assert.Equal(5, master._t_shinkou);
         Assert.Equal(2, master._day);
         Assert.Equal(102, black._state);
-        NoExceptions();
+        Game.RunTo(3300);                     // the storm's night over: the week's camera tour, in weather 3
+        var tour = black._obj_cameraset_higai1.GetComponent<_camera_higai>();
+        Assert.True(tour.isActiveAndEnabled && tour._camera1.activeSelf);
+        Assert.Equal(3, master._order_weather);
+        Game.RunTo(3460);
+        Assert.True(tour._camera2.activeSelf && !tour._camera1.activeSelf);
+        Game.RunTo(4750);                     // its last shot held, then the morning and step 6's talk
+        Assert.False(black._obj_cameraset_higai1.activeSelf);
+        Assert.Equal(6, master._t_shinkou);
+        Assert.Empty(Player.exceptions);
     }
 
     /// <summary>Week 1 day 2 (and the save given): customer 1-3 is picked and accepted; the pizza screen opens.</summary>
