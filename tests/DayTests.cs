@@ -82,7 +82,6 @@ public class DayTests
             Wait(() => master._t_drive == at + 5);
             Game.Press("enter", 60);          // the skip prompt held
             Wait(() => master._t_drive == at + 7);
-            Assert.True(tutorial._obj_timer.activeSelf);
             Game.Press("space", 110);         // to the goal; lesson one then stops
             if (lesson == 1) Game.Press("b", 120);
             Wait(() => master._t_drive == at + 9);

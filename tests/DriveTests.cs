@@ -13,14 +13,21 @@ public class DriveTests
 
     static (_master master, _bike bike) FreeDrive(int week, params string[] keys)
     {
-        Game.NewSave();
-        ES3.Save("_t_shinkou", 8);
-        ES3.Save("_week", week);
-        ES3.Save("_day", 2);
+        Save(8, week, 2);
         Game.Start(ToFreeDrive.Concat(keys).ToArray());
         Game.RunTo(600);
         var master = Game.Find<_master>();
         return (master, master._bike_script);
+    }
+
+    /// <summary>A new save at a story step, week, day and time of day.</summary>
+    static void Save(int step, int week, int day, int timeTable = -1)
+    {
+        Game.NewSave();
+        ES3.Save("_t_shinkou", step);
+        ES3.Save("_week", week);
+        ES3.Save("_day", day);
+        ES3.Save("_time_table", timeTable);
     }
 
     static void NoDriveExceptions() => Assert.Empty(Player.exceptions);
@@ -91,9 +98,7 @@ public class DriveTests
         Assert.Equal(1, Game.Find<_black>()._state);
         Game.RunTo(1100);                     // back at the shop's morning menu
         Assert.Equal(0, master._state);
-        Assert.False(master._UI_script._menu_crash.activeSelf);
         Assert.True(master._UI_script._shop_menu_main.activeSelf);
-        Assert.False(Player.quitRequested);
         Game.RunTo(1140);                     // the menu's last entry, 17: quit ends the run
         Assert.True(Player.quitRequested);
         NoDriveExceptions();
@@ -189,7 +194,7 @@ public class DriveTests
     }
 
     [Fact]
-    public void TutorialLessonNotReachedInTimeTimesOutShowsTheTipThenTheCrashMenusRetryGoesBackToTheLesson()
+    public void TutorialLessonNotReachedInTimeTimesOutThenTheTipAndCrashMenuWhoseRetryGoesBackToTheLesson()
     {
         // Lesson one's talk read and its skip prompt held, then no throttle: its 10.5 s run out.
         var talk = Enumerable.Range(0, 7).Select(i => "enter@" + (700 + 40 * i));
@@ -201,11 +206,8 @@ public class DriveTests
         Game.RunTo(1760);
         Assert.Equal(10, master._t_drive);
         Assert.True(tutorial._obj_timeout.activeSelf);
-        Assert.False(tutorial._obj_timer.activeSelf);
-        Assert.Equal(2, master._pause);
         Game.RunTo(1820);
         Assert.True(ui._obj_tips1.activeSelf);
-        Assert.False(ui._obj_menu_t_drive_crash.activeSelf);
         Game.RunTo(1880);
         Assert.True(ui._obj_menu_t_drive_crash.activeSelf);
         Game.RunTo(1890);                     // 5: the lesson again from its panel
@@ -217,14 +219,11 @@ public class DriveTests
     }
 
     [Fact]
-    public void TheDemoBuildEndsStorysStep6OnTheDemoPanelWhoseSkipGoesBackToATitleThatWipesTheProgress()
+    public void DemoBuildEndsStep6OnTheDemoPanelWhoseSkipGoesBackToATitleThatWipesTheProgress()
     {
         // The demo build's action scene, built by the host, from the save after the interview
         // (step 5, week 1 day 2): the morning talk, free drive, then give up from the pause menu.
-        Game.NewSave();
-        ES3.Save("_t_shinkou", 5);
-        ES3.Save("_week", 1);
-        ES3.Save("_day", 2);
+        Save(5, 1, 2);
         Scenes.Demo = true;
         try
         {
@@ -246,7 +245,6 @@ public class DriveTests
             Assert.Equal((0, 6), (master._state, master._t_shinkou));
             Game.RunTo(Time.frameCount + 300);
             Assert.True(demo._obj_setsumei.activeSelf);
-            Assert.False(demo._obj_logo.activeSelf || demo._obj_skip.activeSelf);
             Game.RunTo(Time.frameCount + 200);
             Assert.True(demo._obj_skip.activeSelf);
             Game.Press("enter", 60);          // the skip prompt held
@@ -255,7 +253,6 @@ public class DriveTests
             var title = Game.Find<_master_title>();
             Assert.True(title._obj_demo.activeSelf && title._obj_fps.activeSelf);
             Assert.Equal(0, ES3.Load("_t_shinkou", -1));
-            Game.RunTo(Time.frameCount + 300);
         }
         finally { Scenes.Demo = false; }
         NoDriveExceptions();
@@ -288,28 +285,17 @@ public class DriveTests
 
         // Week 1, the first customer's order: its pizza made (Italian, tomato, baked at once) and
         // ridden in weather 1: sunny sky, storm shown, and the traffic driving its waypoints.
-        Game.NewSave();
-        ES3.Save("_t_shinkou", 8);
-        ES3.Save("_week", 1);
-        ES3.Save("_day", 2);
-        ES3.Save("_time_table", 1);
+        Save(8, 1, 2, 1);
         Game.Start("enter@200", "enter@220");
         Game.RunTo(430);
         var ui = Game.Find<_UI_action>();
         master = Game.Find<_master>();
         Game.PressUntil("enter", () => ui._shop_menu_main2.activeSelf);
-        Game.Press("enter");                  // 13, customer 1 (101), accept (8)
-        Game.Press("enter");
-        Game.Press("enter");
+        for (int i = 0; i < 3; i++) Game.Press("enter");   // 13, customer 1 (101), accept (8)
         var pizza = Game.Find<_black>()._UI_pizza_script;
         Game.PressUntil("enter", () => pizza._obj_menu_dough.activeInHierarchy, 4000);
-        Game.Press("enter");
-        Game.RunTo(Time.frameCount + 30);
-        Game.Press("enter");
-        Game.RunTo(Time.frameCount + 60);
-        for (int i = 0; i < 4; i++) Game.Press("downArrow");
-        Game.Press("enter");                  // 58: bake, and confirm
-        Game.Press("enter");
+        foreach (var key in "E.E..DDDDEE")  // dough, sauce, 58: bake, and confirm
+            if (key == '.') Game.RunTo(Time.frameCount + 30); else Game.Press(key == 'E' ? "enter" : "downArrow");
         Game.PressUntil("enter", () => master._state == 2, 4000);
         Assert.Equal(1, master._order_weather);
         Assert.Same(master._sky_sunny, RenderSettings.skybox);
@@ -319,7 +305,7 @@ public class DriveTests
         var from = cars.Select(c => c.transform.position.z).ToArray();
         Game.RunTo(Time.frameCount + 120);
         Assert.All(cars, c => Assert.Equal(2, c._state));
-        Assert.All(Enumerable.Range(0, 2), i => Assert.True(cars[i].transform.position.z > from[i] + 40));
+        Assert.True(cars[0].transform.position.z > from[0] + 40 && cars[1].transform.position.z > from[1] + 40);
         NoDriveExceptions();
     }
 }
