@@ -116,6 +116,9 @@ public static partial class Scenes
         b.Set(b.Get<_arrow_kanri>(), "_tr_goal1", goal1.transform);
         b.Set(b.Get<_arrow_kanri>(), "_tr_goal2", goal2.transform);
         b.Inactive(b.Get<_start>(), "_2ndrun", "_3rdrun");
+        // The delivered menus take Submit while shown, as the pause menu does (_pause on them).
+        b.New<_pause>(b.Obj(b.Get<_UI_action>(), "_menu_haitatsu"));
+        b.New<_pause>(b.Obj(b.Get<_UI_action>(), "_menu_haitatsu_end"));
 
         // The riding tutorial: its screens on their scripts' objects, the lessons' start pose and
         // their goal ahead on the ground.
