@@ -31,6 +31,10 @@ public static class Game
         RunTo(Time.frameCount + held + 1);
     }
 
+    /// <summary>Adds key presses as key@frame or key@frame+held, frames counted from now, and returns at once.</summary>
+    public static void Queue(params string[] keys) =>
+        presses.AddRange(keys.Select(Program.ParseKey).Select(k => (k.key, Time.frameCount + k.frame, k.held)));
+
     /// <summary>Presses a key every ten frames, as a player reading the screen would, until the condition holds.</summary>
     public static void PressUntil(string key, Func<bool> done, int frames = 3000)
     {
