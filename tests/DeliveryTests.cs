@@ -7,9 +7,10 @@ public class DeliveryTests
 {
     /// <summary>A save on the day given with the orders open (stars of days 1-4 for both sides, two
     /// premium cheeses), the start into the day menu, then the customer's order picked and accepted.</summary>
-    static _master Order(int week, int day, int customer, int mine = 0, int rival = 0)
+    static _master Order(int week, int day, int customer, int mine = 0, int rival = 0, int first = 0)
     {
         Game.NewSave();
+        if (first != 0) ES3.Save("_sentakushi1", first);
         ES3.Save("_gengo", "en");
         ES3.Save("_t_shinkou", 8);
         ES3.Save("_week", week);
@@ -75,17 +76,20 @@ public class DeliveryTests
     }
 
     [Fact]
-    public void ReachingTheDropOffRecordsTheTimeThenTheLastEndsTheRunAndTheClearScreenShowsTheTimeAndItsMenu()
+    public void ReachingEachDropOffRecordsItsTimeThenTheLastEndsTheRunAndTheClearScreenShowsTheTimesAndItsMenu()
     {
-        // Customer 1: one pizza, to marker 7, straight ahead of the start.
-        var master = Order(1, 2, 1);
-        Assert.Equal((7, 0), (master._order_location1, master._order_location2));
-        MakeAndRide(master, "space@100+300");
-        Assert.Equal((1, 0f), (master._target, master._time1_1));
-        Until(() => master._target == 0, 600);
+        // Customer 12 first in the list: two pizzas, to markers 7 and 9, straight ahead of the start.
+        var master = Order(1, 2, 1, first: 12);
+        Assert.Equal((7, 9), (master._order_location1, master._order_location2));
+        MakeAndRide(master, "space@100+600");
+        Assert.Equal((2, 0f), (master._target, master._time1_1));
+        Until(() => master._target == 1, 600);
         Assert.InRange(master._time1_1, 3f, 10f);
-        Assert.Equal(1, master._last_target);
-        Assert.Equal(2, master._goal_script1._state);
+        Assert.Equal(0f, master._time1_2);
+        Until(() => master._target == 0, 600);
+        Assert.True(master._time1_2 > master._time1_1);
+        Assert.Equal(2, master._last_target);
+        Assert.Equal(2, master._goal_script2._state);
         Game.RunTo(Time.frameCount + 2);
         Assert.Equal(4, master._state);
         Assert.Equal("UI", master._pi.currentActionMap.name);
@@ -94,7 +98,7 @@ public class DeliveryTests
         Until(() => master._state == 5, 40);
         Until(() => clear._menu.activeSelf, 300);
         Assert.Equal(master._time1_1.ToString("f1") + "s", clear._text_timer1.text);
-        Assert.Equal("", clear._text_timer2.text);
+        Assert.Equal(master._time1_2.ToString("f1") + "s", clear._text_timer2.text);
         Assert.Equal(1, master._pause);       // the menu takes Submit
         Assert.Empty(Player.exceptions);
     }
