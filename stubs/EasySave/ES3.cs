@@ -39,5 +39,4 @@ public static class ES3
         return entry["value"].Deserialize<T>();
     }
 
-    public static bool KeyExists(string key) => Read().ContainsKey(key);
 }

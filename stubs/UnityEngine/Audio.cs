@@ -10,8 +10,6 @@ namespace UnityEngine
         public float volume { get; set; } = 1;
         public float pitch { get; set; } = 1;
         public bool loop { get; set; }
-        public bool mute { get; set; }
-        public bool playOnAwake { get; set; } = true;
         bool playing, paused;
         float startTime, offset;
         /// <summary>The clips played as one-shots, in order, for a listener that checks them.</summary>

@@ -1,5 +1,5 @@
 // Stand-in for Unity's static engine services that the game's scripts call: Time, Application,
-// Screen, Cursor, Debug, RenderSettings and SceneManager. Nothing is drawn; values are kept.
+// Screen, Cursor, RenderSettings and SceneManager. Nothing is drawn; values are kept.
 using System;
 using System.IO;
 
@@ -10,10 +10,8 @@ namespace UnityEngine
         public const float frameStep = 1f / 60;
         public static float timeScale { get; set; } = 1;
         public static float deltaTime => inFixed ? fixedDeltaTime * timeScale : frameStep * timeScale;
-        public static float unscaledDeltaTime => frameStep;
         public static float fixedDeltaTime { get; set; } = 0.02f;
         public static float time { get; private set; }
-        public static float unscaledTime { get; private set; }
         public static int frameCount { get; private set; }
         internal static float fixedAccumulator;
         internal static bool inFixed;
@@ -22,11 +20,10 @@ namespace UnityEngine
         {
             frameCount++;
             time += frameStep * timeScale;
-            unscaledTime += frameStep;
         }
         internal static void Reset()
         {
-            timeScale = 1; fixedDeltaTime = 0.02f; time = 0; unscaledTime = 0; frameCount = 0; fixedAccumulator = 0; inFixed = false;
+            timeScale = 1; fixedDeltaTime = 0.02f; time = 0; frameCount = 0; fixedAccumulator = 0; inFixed = false;
         }
     }
 
@@ -61,25 +58,14 @@ namespace UnityEngine
         public static bool visible { get; set; } = true;
     }
 
-    public static class Debug
-    {
-        public static void Log(object message) => Console.WriteLine(message);
-        public static void LogWarning(object message) => Console.WriteLine(message);
-        public static void LogError(object message) => Console.WriteLine(message);
-        public static void LogException(Exception e) => Console.WriteLine(e);
-    }
-
     public static class RenderSettings
     {
         public static Material skybox { get; set; }
         public static float fogStartDistance { get; set; }
         public static float fogEndDistance { get; set; } = 300;
         public static Color fogColor { get; set; } = Color.gray;
-        public static bool fog { get; set; }
-        public static float fogDensity { get; set; }
         public static float ambientIntensity { get; set; } = 1;
         public static float reflectionIntensity { get; set; } = 1;
-        public static Color ambientLight { get; set; }
     }
 }
 
@@ -95,6 +81,5 @@ namespace UnityEngine.SceneManagement
         // The load happens at the end of the frame, as in Unity.
         public static void LoadScene(string sceneName) => Player.pendingScene = sceneName;
         public static void LoadScene(int sceneBuildIndex) => Player.pendingScene = new[] { "logo", "title", "action" }[sceneBuildIndex];
-        public static Scene GetActiveScene() => new Scene { name = Player.sceneName };
     }
 }

@@ -37,7 +37,6 @@ namespace UnityEngine
 
         public void AddForce(Vector3 f, ForceMode mode = ForceMode.Force) { if (!isKinematic) velocity = Apply(ref force, velocity, f, mode); }
         public void AddForce(float x, float y, float z, ForceMode mode = ForceMode.Force) => AddForce(new Vector3(x, y, z), mode);
-        public void AddRelativeForce(Vector3 f, ForceMode mode = ForceMode.Force) => AddForce(transform.TransformDirection(f), mode);
         // The inertia is taken as the mass about every axis.
         public void AddTorque(Vector3 t, ForceMode mode = ForceMode.Force) { if (!isKinematic) angularVelocity = Apply(ref torque, angularVelocity, t, mode); }
         // Force and Acceleration gather until the next step; Impulse and VelocityChange act at once.
@@ -53,9 +52,6 @@ namespace UnityEngine
             return speed;
         }
         public void AddTorque(float x, float y, float z, ForceMode mode = ForceMode.Force) => AddTorque(new Vector3(x, y, z), mode);
-        public void AddRelativeTorque(Vector3 t, ForceMode mode = ForceMode.Force) => AddTorque(transform.TransformDirection(t), mode);
-        public void MovePosition(Vector3 p) => transform.position = p;
-        public void MoveRotation(Quaternion r) => transform.rotation = r;
 
         internal void Integrate(float dt)
         {
@@ -143,7 +139,6 @@ namespace UnityEngine
     public class MeshCollider : Collider
     {
         public Mesh sharedMesh { get; set; }
-        public bool convex { get; set; }
         protected override Bounds LocalBounds => sharedMesh != null ? sharedMesh.bounds : base.LocalBounds;
     }
 

@@ -19,7 +19,6 @@ namespace UnityEngine
     {
         public Bounds bounds { get; set; } = new Bounds(Vector3.zero, Vector3.one);
         public readonly List<string> blendShapeNames = new List<string>();
-        public int blendShapeCount => blendShapeNames.Count;
         public int GetBlendShapeIndex(string shapeName) => blendShapeNames.IndexOf(shapeName);
     }
 
@@ -34,7 +33,6 @@ namespace UnityEngine
         T Get<T>(string key, T fallback) => props.TryGetValue(key, out var v) ? (T)v : fallback;
         public Color GetColor(string n) => Get(n, Color.white);
         public void SetColor(string n, Color c) => props[n] = c;
-        public float GetFloat(string n) => Get(n, 0f);
         public void SetFloat(string n, float f) => props[n] = f;
         public Texture GetTexture(string n) => Get<Texture>(n, null);
         public void SetTexture(string n, Texture t) => props[n] = t;
@@ -50,9 +48,7 @@ namespace UnityEngine
         [System.NonSerialized] bool own;
         public bool enabled { get; set; } = true;
         public Material material { get { Own(); return materials_[0]; } set { materials_[0] = value; own = true; } }
-        public Material sharedMaterial { get => materials_[0]; set => materials_[0] = value; }
         public Material[] materials { get { Own(); return (Material[])materials_.Clone(); } set { materials_ = (Material[])value.Clone(); own = true; } }
-        public Material[] sharedMaterials { get => (Material[])materials_.Clone(); set => materials_ = (Material[])value.Clone(); }
         void Own()
         {
             if (own) return;
@@ -68,7 +64,6 @@ namespace UnityEngine
         readonly Dictionary<int, float> weights = new Dictionary<int, float>();
         public Mesh sharedMesh { get; set; } = new Mesh();
         public void SetBlendShapeWeight(int index, float value) { if (index >= 0) weights[index] = value; }
-        public float GetBlendShapeWeight(int index) => weights.TryGetValue(index, out var w) ? w : 0;
     }
 
     public class SpriteRenderer : Renderer
@@ -79,26 +74,20 @@ namespace UnityEngine
 
     public class Camera : Behaviour
     {
-        public float fieldOfView { get; set; } = 60;
-        public float depth { get; set; }
         public static Camera main => Player.Live().Select(g => g.GetComponent<Camera>()).FirstOrDefault(c => c != null && c.tag == "MainCamera");
     }
 
-    public enum LightType { Spot, Directional, Point }
 
     public class Light : Behaviour
     {
         public float intensity { get; set; } = 1;
         public float shadowStrength { get; set; } = 1;
         public Color color { get; set; } = Color.white;
-        public float range { get; set; } = 10;
-        public LightType type { get; set; } = LightType.Directional;
     }
 
     public class ParticleSystem : Component
     {
         public bool isPlaying { get; private set; }
-        public bool isStopped => !isPlaying;
         public void Play() => isPlaying = true;
         public void Stop() => isPlaying = false;
         public void Pause() => isPlaying = false;
@@ -124,16 +113,12 @@ namespace UnityEngine
         {
             public MinMaxCurve startSpeed { get; set; } = 5;
             public MinMaxCurve startSize { get; set; } = 1;
-            public MinMaxCurve startLifetime { get; set; } = 5;
-            public MinMaxGradient startColor { get; set; } = Color.white;
-            public float simulationSpeed { get; set; } = 1;
             public bool loop { get; set; } = true;
         }
         public class EmissionModule
         {
             public bool enabled { get; set; } = true;
             public MinMaxCurve rateOverTime { get; set; } = 10;
-            public MinMaxCurve rateOverDistance { get; set; }
         }
     }
 }
