@@ -99,11 +99,7 @@ public static partial class Scenes
         foreach (var (goal, arrow) in new[] { (goal1, arrow1), (goal2, arrow2) })
         {
             for (int i = 0; i < 12; i++) b.Set(goal, "_tr" + (i + 1), markers[i]);
-            goal.gameObject.layer = 9;
-            var t = goal.gameObject.AddComponent<BoxCollider>();
-            t.isTrigger = true;
-            t.center = new Vector3(0, 1, 0);
-            t.size = new Vector3(6, 2, 6);
+            DropOff(goal);
             b.Set(goal, "_tr_bike", bk);
             b.Inactive(goal, "_dummy");
             b.Set(arrow, "_goal_script", goal);
@@ -129,11 +125,7 @@ public static partial class Scenes
         b.Set(tutorial, "_obj_skip", b.Get<_skip_tutorial>());
         b.Set(tutorial, "_obj_clear", b.Get<_clear_tutorial>());
         b.Inactive(tgoal.gameObject, b.Get<_countdown>().gameObject, b.Get<_skip_tutorial>().gameObject, b.Get<_clear_tutorial>().gameObject);
-        tgoal.gameObject.layer = 9;
-        var tt = tgoal.gameObject.AddComponent<BoxCollider>();
-        tt.isTrigger = true;
-        tt.center = new Vector3(0, 1, 0);
-        tt.size = new Vector3(6, 2, 6);
+        DropOff(tgoal);
         tgoal._pos1 = tgoal._pos2 = tgoal._pos3 = tgoal._pos4 = tgoal._pos5 = tgoal._pos6 = new Vector3(0, 0, 30);
         var lesson = new GameObject("_tr_tutorial");
         lesson.transform.position = bk.transform.position;
@@ -193,6 +185,16 @@ public static partial class Scenes
         c.isTrigger = true;
         c.size = Vector3.one * size;
         return script;
+    }
+
+    /// <summary>A goal's trigger box standing on the ground, on a layer off the ground layers (9).</summary>
+    static void DropOff(Component goal)
+    {
+        goal.gameObject.layer = 9;
+        var t = goal.gameObject.AddComponent<BoxCollider>();
+        t.isTrigger = true;
+        t.center = new Vector3(0, 1, 0);
+        t.size = new Vector3(6, 2, 6);
     }
 
     /// <summary>A prefab (an asset, out of the scene) holding a script whose fields the builder fills.</summary>
