@@ -13,7 +13,7 @@ using UnityEngine.InputSystem;
 public class SceneBuilder
 {
     public static readonly Assembly Game = typeof(_master).Assembly;
-    public static string InputActionsPath = System.IO.Path.Combine(AppContext.BaseDirectory, "Controls.inputactions");
+    static readonly string InputActionsPath = System.IO.Path.Combine(AppContext.BaseDirectory, "Controls.inputactions");
 
     readonly Dictionary<Type, MonoBehaviour> single = new Dictionary<Type, MonoBehaviour>();
     readonly List<MonoBehaviour> scripts = new List<MonoBehaviour>();
@@ -23,9 +23,7 @@ public class SceneBuilder
 
     public SceneBuilder(IEnumerable<Type> types, string defaultActionMap = null)
     {
-        var pi = Root("PlayerInput");
-        pi.SetActive(false);
-        Input = pi.AddComponent<PlayerInput>();
+        Input = Root("PlayerInput").AddComponent<PlayerInput>();
         Input.actions = InputActionAsset.FromJson(System.IO.File.ReadAllText(InputActionsPath));
         Input.defaultActionMap = defaultActionMap;
         foreach (var t in types) single[t] = Add(t, Root(t.Name));
@@ -72,7 +70,7 @@ public class SceneBuilder
         return made is GameObject mg ? mg : ((Component)made).gameObject;
     }
 
-    /// <summary>Puts a script's object under the object that a field holds, and makes the field hold it where it takes that type.</summary>
+    /// <summary>Puts a script's object under the object that a field holds.</summary>
     public T Under<T>(Component owner, string field, T script) where T : Component
     {
         var parent = Obj(owner, field);
