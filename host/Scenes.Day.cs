@@ -37,8 +37,10 @@ public static partial class Scenes
         {
             b.Set(kekka, "_obj_day" + (i + 1), days[i]);
             b.Set(kekka, "_day" + (i + 1) + "_script", days[i]);
+            days[i].transform.SetParent(kekka.transform, false);
         }
         b.Set(kekka, "_obj_scoreboard", b.Get<_scoreboard>());
+        b.Get<_scoreboard>().transform.SetParent(kekka.transform, false);
         var hyoka2 = b.New<_hyoka>();
         hyoka2._number = 2;
         b.Set(black, "_obj_hyoka1", b.Get<_hyoka>());
@@ -54,6 +56,9 @@ public static partial class Scenes
         b.Set(ui, "_inventory", b.Get<_inventory>());
         b.Set(ui, "_obj_staffcard", b.Get<_staffcard>());
         b.Set(ui, "_result", b.Get<_result>());
+        b.Set(ui, "_obj_kyuryo", b.Get<_coin_kyuryo>());
+        b.Set(master, "_timer", b.Get<_timer>());
+        b.Set(master, "_meter", b.Get<_meter>());
         b.Set(ui, "_obj_demo", b.Get<_demo>());
         master._demo = Demo;
         // The demo build's closing panel: its skip prompt is the _skip_tutorial it reads.
@@ -82,6 +87,10 @@ public static partial class Scenes
         b.Set(tutorial, "_obj_nannido", b.Obj(ui, "_obj_nannido_set"));
         foreach (var f in new[] { "_obj_t2", "_obj_t3", "_obj_t4", "_obj_tips1", "_obj_tips2", "_obj_tips3", "_obj_tips4", "_obj_tips5", "_obj_tips6" })
             b.Set(tutorial, f, b.Obj(ui, f));
+
+        // Texts under the panels that show and hide them.
+        b.Under(opening, "_obj_mondai", b.Obj(opening, "_text_mondai").transform);
+        b.Under(tutorial, "_obj_timer", b.Obj(tutorial, "_txt_timer").transform);
 
         // The menus and their codes.
         Menu(b, b.Obj(opening, "_obj_mondai"), 0, 25, 26);

@@ -69,6 +69,8 @@ public static partial class Scenes
         b.Under(ui, "_obj_name_finish", b.Get<_name_finish>());
         b.Under(ui, "_obj_hyoki_mariage", b.Get<_hyoki_mariage>());
         b.Under(ui, "_obj_kagayaki1", b.Get<_kagayaki>());
+        b.Under(ui, "_obj_sousa", b.Get<_koukyuu_kirikae>());
+        b.Under(ui, "_obj_countdown", b.Obj(ui, "_text_timer").transform);
         Menu(b, b.Obj(ui, "_obj_menu_dough"), 1, 1, 2, 3);
         Menu(b, b.Obj(ui, "_obj_menu_sauce"), 1, 4, 5, 6, 7, 8, 9, 10, 11, 12);
         Menu(b, b.Obj(ui, "_obj_menu_guzai"), 1, 13, 14, 15, 16, 58);

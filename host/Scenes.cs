@@ -63,7 +63,10 @@ public static partial class Scenes
         var option = b.Under(ui, "_obj_option", b.Get<_option_title>());
         foreach (var f in typeof(_option_title).GetFields().Where(f => f.FieldType == typeof(_arrow)))
             b.Set(option, f.Name, b.New<_arrow>(b.Obj(ui, "_obj_option"), f.Name));
-        b.Under(ui, "_obj_karaoke", b.Get<_karaoke>());
+        // The karaoke: its lines and cameras follow the title music, a blank clip as long as its cues.
+        master._bgm_title = new AudioClip { name = "_bgm_title", length = 24 };
+        var karaoke = b.Under(ui, "_obj_karaoke", b.Get<_karaoke>());
+        b.Inactive(karaoke, "_2", "_3", "_4", "_5", "_obj_camera3");
         b.Obj(ui, "_obj_karaoke").transform.localPosition = new Vector3(0, -1000, 0);
         b.Under(master, "_obj_fps", b.Obj(master, "_text_fps").transform);
         b.Inactive(ui, "_obj_menu_title", "_obj_option", "_obj_credit", "_obj_keikoku_delete", "_obj_menu_nannido", "_obj_menu_skip_tutorial");

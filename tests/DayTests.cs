@@ -41,9 +41,11 @@ public class DayTests
         Game.Press("enter");
         Assert.Equal("Q", master._name_player);
         Game.PressUntil("enter", () => op._obj_mondai.activeSelf);
+        Assert.Contains(Program.Texts(), t => t.StartsWith("_text_mondai: Q1."));
         Game.Press("downArrow", 3);
         Game.Press("enter");                  // Q1: the second answer is right
         Assert.StartsWith("Correct!", op._msg_script._string1_1);
+        Assert.DoesNotContain(Program.Texts(), t => t.StartsWith("_text_mondai: "));
         var ui = Game.Find<_UI_action>();
         Game.PressUntil("enter", () => black._state == 0 && ui._obj_msg.activeSelf, 4000);
         Assert.StartsWith("Alright! You made it to work on time!", ui._msg_script._string1_1);
@@ -110,7 +112,11 @@ public class DayTests
         var master = Game.Find<_master>();
         var ui = Game.Find<_UI_action>();
         Game.PressUntil("enter", () => ui._shop_menu_main.activeSelf);
-        Assert.True(ui._obj_kyuryo.activeSelf);
+        var coin = ui._obj_kyuryo.GetComponent<_coin_kyuryo>();   // the week's pay: the coin rises with its sound
+        Assert.True(coin.isActiveAndEnabled);
+        Assert.Single(coin._as.oneShots);
+        Game.RunTo(Time.frameCount + 60);
+        Assert.False(coin.isActiveAndEnabled);
         Assert.Equal((2, 1, 0), (master._week, master._day, master._time_table));
         Game.Press("downArrow", 3);
         Game.Press("enter");                  // 18: the free-drive submenu

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -84,6 +85,7 @@ public class DeliveryTests
         MakeAndRide(master, "space@100+600");
         Assert.Equal((2, 0f), (master._target, master._time1_1));
         Until(() => master._target == 1, 600);
+        Assert.Contains(Program.Texts(), t => t.StartsWith("_txt: "));   // the ride clock
         Assert.InRange(master._time1_1, 3f, 10f);
         Assert.Equal(0f, master._time1_2);
         Until(() => master._target == 0, 600);
@@ -99,6 +101,7 @@ public class DeliveryTests
         Until(() => clear._menu.activeSelf, 300);
         Assert.Equal(master._time1_1.ToString("f1") + "s", clear._text_timer1.text);
         Assert.Equal(master._time1_2.ToString("f1") + "s", clear._text_timer2.text);
+        Assert.DoesNotContain(Program.Texts(), t => t.StartsWith("_txt: "));
         Assert.Equal(1, master._pause);       // the menu takes Submit
         Assert.Empty(Player.exceptions);
     }
@@ -167,12 +170,14 @@ public class DeliveryTests
         var master = DeliverAndFinish(1, 5, rival: 10);
         var black = Game.Find<_black>();
         Until(() => black._state == 2);
-        var kekka = Results(black, () => black._state == 20000);
+        var kekka = Results(black, () => Program.Texts().Any(t => t.StartsWith("_txt_score_player: ")));
+        Results(black, () => black._state == 20000);
         Assert.Equal(2, kekka._win);
         Assert.Equal((1, 1, 0), (master._week, master._day, master._mochimono_cheese1));
         Assert.Equal("Huh...? Seriously...?", black._msg_script._string1_1);
         Results(black, () => black._state == 0);
         Assert.Equal((1, 1), (master._week, master._day));
+        Assert.DoesNotContain(Program.Texts(), t => t.StartsWith("_txt_score_"));
         Assert.True(master._UI_script._msg_script.isActiveAndEnabled);
         Assert.Empty(Player.exceptions);
     }

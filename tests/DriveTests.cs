@@ -203,6 +203,7 @@ public class DriveTests
         Game.RunTo(1130);
         var tutorial = Game.Find<_tutorial_drive>();
         Assert.Equal(7, master._t_drive);
+        Assert.Contains(Program.Texts(), t => t.StartsWith("_txt_timer: "));
         Game.RunTo(1760);
         Assert.Equal(10, master._t_drive);
         Assert.True(tutorial._obj_timeout.activeSelf);
@@ -215,6 +216,7 @@ public class DriveTests
         Assert.Equal(2, master._try);
         Assert.True(tutorial._obj_t1.activeSelf);
         Assert.False(tutorial._obj_timeout.activeSelf || ui._obj_tips1.activeSelf || ui._obj_menu_t_drive_crash.activeSelf);
+        Assert.DoesNotContain(Program.Texts(), t => t.StartsWith("_txt_timer: "));
         NoDriveExceptions();
     }
 

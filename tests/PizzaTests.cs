@@ -164,11 +164,13 @@ public class PizzaTests
         Assert.Equal("The order is <color=red>Margherita Pizza</color>！", p._msg_script._string1_1);
         Game.PressUntil("enter", () => p._state == 3);
         Assert.Equal((true, "3"), (p._obj_countdown.activeSelf, p._text_timer.text));
+        Assert.Contains("_text_timer: 3", Program.Texts());
         Game.RunTo(Time.frameCount + 70);
         Assert.Equal("1", p._text_timer.text);
         Game.RunTo(Time.frameCount + 30);
         Assert.Equal(4, p._state);
         Assert.True(p._obj_kadai.activeSelf && p._obj_timer.activeSelf);
+        Assert.DoesNotContain(Program.Texts(), t => t.StartsWith("_text_timer: "));
         // The recipe card, shown now, stores what the order expects.
         Assert.Equal((1, 1, 0, 0), (master._order1_dough, master._order1_sauce, master._order1_c2, master._order2_dough));
         Assert.Equal(18, master._order1_c1 + master._order1_v2);
@@ -238,6 +240,7 @@ public class PizzaTests
         DoughAndSauce(p);
         Pick(0);                              // 13: cheese
         Pick(0);                              // 18: mozzarella
+        Assert.Contains("_text: Use Gorgeous Mozzarella Cheeses\n01 lefts", Program.Texts());
         Game.Press("tab");                    // premium: one in stock
         Assert.Equal(1, p._use_koukyuu_cheese1);
         Game.Press("enter");

@@ -144,31 +144,43 @@ public class TitleTests
     }
 
     [Fact]
-    public void KaraokeAndBackCreditsAndBackThenQuitEndsTheRun()
+    public void KaraokeStepsItsLinesOnTheMusicAndLoopsCreditsAndBackThenQuitEndsTheRun()
     {
         Game.NewSave();
-        Game.Start("enter@200", "downArrow@210", "enter@220", "enter@440",
-            "downArrow@450", "downArrow@455", "downArrow@460", "enter@470", "enter@480", "upArrow@490", "enter@500");
+        Game.Start("enter@200", "downArrow@210", "enter@220");
         Game.RunTo(220);
         var ui = Game.Find<_UI_title>();
+        var k = Game.Find<_karaoke>();
         Assert.Equal(Vector3.zero, ui._obj_karaoke.transform.localPosition);
         Assert.False(ui._obj_logo.activeSelf);
         Assert.False(ui._obj_menu_title.activeSelf);
-        Game.RunTo(440);
+        // One lyric line at a time, each next at its cue, then line 1 again when the music loops.
+        var lines = new[] { k._1, k._2, k._3, k._4, k._5, k._6 };
+        var shown = new System.Collections.Generic.List<int>();
+        for (int end = Time.frameCount + 1500; Time.frameCount < end; Game.RunTo(Time.frameCount + 1))
+        {
+            Assert.Single(lines, l => l.activeSelf);
+            int line = System.Array.FindIndex(lines, l => l.activeSelf) + 1;
+            if (shown.Count == 0 || shown[^1] != line) shown.Add(line);
+        }
+        Assert.Equal(new[] { 1, 2, 3, 4, 5, 6, 1 }, shown);
+        Game.Queue("enter@1", "downArrow@11", "downArrow@16", "downArrow@21", "enter@31", "enter@41", "upArrow@51", "enter@61");
+        int at = Time.frameCount;
+        Game.RunTo(at + 2);
         Assert.Equal(new Vector3(0, -1000, 0), ui._obj_karaoke.transform.localPosition);
         Assert.True(ui._obj_logo.activeSelf);
         Assert.True(ui._obj_menu_title.activeSelf);
-        Game.RunTo(470);
+        Game.RunTo(at + 32);
         Assert.True(ui._obj_credit.activeSelf);
         Assert.False(ui._obj_menu_title.activeSelf);
-        Game.RunTo(480);
+        Game.RunTo(at + 42);
         Assert.False(ui._obj_credit.activeSelf);
         Assert.True(ui._obj_menu_title.activeSelf);
-        Game.RunTo(499);
+        Game.RunTo(at + 60);
         Assert.False(Player.quitRequested);
-        Game.RunTo(600);
+        Game.RunTo(at + 200);
         Assert.True(Player.quitRequested);
-        Assert.Equal(500, Time.frameCount);
+        Assert.Equal(at + 61, Time.frameCount);
         Assert.Empty(Player.exceptions);
     }
 
