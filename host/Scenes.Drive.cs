@@ -19,12 +19,15 @@ public static partial class Scenes
         ground.AddComponent<BoxCollider>().size = new Vector3(120, 1, 400);
 
         // The bike at its start pose on the ground, its Rigidbody and body collider (layer 6) on
-        // the _bike object; the steering and lean actions hooked to it.
+        // the _bike object; the steering and lean actions hooked to it. The Rigidbody's angular
+        // drag 1.5 (not the default 0.05) lets a flip's spin die down in the air.
         bk.tag = "Player";
         bk.layer = 6;
         bk.transform.position = new Vector3(0, 0.3f, 0);
         b.Set(bike, "_tr", bk);
-        b.Set(bike, "_rb", bk.AddComponent<Rigidbody>());
+        var rb = bk.AddComponent<Rigidbody>();
+        rb.angularDrag = 1.5f;
+        b.Set(bike, "_rb", rb);
         var body = bk.AddComponent<BoxCollider>();
         body.center = new Vector3(0, 0.9f, 0);
         body.size = new Vector3(0.5f, 1.8f, 1.6f);

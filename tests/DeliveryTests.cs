@@ -1,8 +1,9 @@
 using System;
+using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Delivery, the review and the week's results, from the program's start with keys (issues 6 and 4).</summary>
+/// <summary>Delivery, the review and the week's results, from the program's start with keys (issues 6, 4 and 9).</summary>
 public class DeliveryTests
 {
     /// <summary>A save on the day given with the orders open (stars of days 1-4 for both sides, two
@@ -100,6 +101,44 @@ public class DeliveryTests
         Assert.Equal(master._time1_1.ToString("f1") + "s", clear._text_timer1.text);
         Assert.Equal(master._time1_2.ToString("f1") + "s", clear._text_timer2.text);
         Assert.Equal(1, master._pause);       // the menu takes Submit
+        Assert.Empty(Player.exceptions);
+    }
+
+    [Fact]
+    public void AFrontFlipAndABackFlipEachBoostOnceAndLandOnTheWheelsThenTheOrderIsDelivered()
+    {
+        // Customer 12's two pizzas, to markers 7 and 9 far ahead. From standstill the pitch input
+        // held turns the bike over forward, then backward; then the throttle rides to both.
+        var master = Order(1, 2, 1, first: 12);
+        MakeAndRide(master, "upArrow@100+300", "downArrow@800+300", "space@1150+700");
+        var (bike, action) = (master._bike_script, master._action_script);
+        var boosts = new List<string>();
+        float speed = 0;
+        // Frame by frame until done: each flip's boost shows as the speed jumping by its impulse.
+        void Ride(Func<bool> done, int frames) => Until(() =>
+        {
+            float now = bike._rb.velocity.magnitude;
+            if (now > speed + 30) boosts.Add(action._back_flip.activeSelf ? "back" : "front");
+            speed = now;
+            return done();
+        }, frames);
+        bool OnWheels() => bike._ground_front > 0 && bike._ground_rear > 0
+            && bike.transform.position.y < 0.05f && bike.transform.up.y > 0.99f;
+        Ride(() => boosts.Count > 0, 400);
+        Assert.True(action._front_flip.activeSelf);
+        Ride(OnWheels, 480);                  // in the air, then down nose first and back on both wheels
+        Assert.Equal(new[] { "front" }, boosts);
+        Ride(() => boosts.Count > 1, 400);
+        Assert.True(action._back_flip.activeSelf);
+        Ride(OnWheels, 120);
+        Ride(() => master._target == 0, 900);
+        Assert.Equal(new[] { "front", "back" }, boosts);
+        Assert.True(master._time1_2 > master._time1_1 && master._time1_1 > 0);
+        var clear = master._goal_set.GetComponent<_ui_clear>();
+        Until(() => clear._menu.activeSelf, 400);
+        Assert.Equal(master._time1_1.ToString("f1") + "s", clear._text_timer1.text);
+        Assert.Equal(master._time1_2.ToString("f1") + "s", clear._text_timer2.text);
+        Assert.Equal(0, master._ziko1_1);
         Assert.Empty(Player.exceptions);
     }
 

@@ -64,22 +64,6 @@ public class DriveTests
     }
 
     [Fact]
-    public void AFullTurnWithThePitchInputGivesTheFlipBoost()
-    {
-        var (master, bike) = FreeDrive("upArrow@700+130");
-        var action = master._action_script;
-        Game.RunTo(800);
-        Assert.Equal(2, action._state_flip);
-        Assert.False(action._front_flip.activeSelf);
-        Game.RunTo(835);
-        Assert.Equal(0, action._state_flip);
-        Assert.True(action._front_flip.activeSelf);
-        Assert.True(bike.transform.position.z > 3);
-        Assert.Equal(0, bike._dead);
-        NoDriveExceptions();
-    }
-
-    [Fact]
     public void LeavingTheGroundAreaCrashesAndEndsTheRunWithTheFallStampThenGivingUpGoesBackToTheMorningMenuWhoseQuitEndsTheRun()
     {
         // Brake held from standstill reverses the bike off the ground's back edge.

@@ -1,8 +1,10 @@
 // Stand-in for Unity's physics, a plain one: Rigidbody integrates gravity, drag, forces and
 // torques; colliders are their world bounds. Each fixed step a dynamic body's solid collider that
 // overlaps a static solid one is pushed out along the shallowest axis and loses its speed into it
-// (no friction, no bounce), and OnTriggerEnter/Stay/Exit go to the scripts on both objects where
-// the bounds overlap, one of them is a trigger and one has a Rigidbody.
+// (no friction, no bounce); pushed up, it also turns back toward upright on its collider, its
+// angular velocity gaining (its up x the world's up) per second. OnTriggerEnter/Stay/Exit go to
+// the scripts on both objects where the bounds overlap, one of them is a trigger and one has a
+// Rigidbody.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -161,7 +163,7 @@ namespace UnityEngine
             {
                 if (rb == null || rb.isKinematic) continue;
                 foreach (var (s, srb) in solid)
-                    if (srb == null) PushOut(c, rb, s);
+                    if (srb == null) PushOut(c, rb, s, dt);
             }
 
             var now = new HashSet<(Collider, Collider)>();
@@ -183,7 +185,7 @@ namespace UnityEngine
             touching.UnionWith(now);
         }
 
-        static void PushOut(Collider c, Rigidbody rb, Collider ground)
+        static void PushOut(Collider c, Rigidbody rb, Collider ground, float dt)
         {
             var a = c.bounds; var g = ground.bounds;
             if (!a.Intersects(g)) return;
@@ -197,6 +199,7 @@ namespace UnityEngine
             var p = rb.transform.position; p[axis] += push; rb.transform.position = p;
             var v = rb.velocity;
             if (v[axis] * push < 0) { v[axis] = 0; rb.velocity = v; }
+            if (axis == 1 && push > 0) rb.angularVelocity += Vector3.Cross(c.transform.up, Vector3.up) * dt;
         }
 
         static void Notify((Collider a, Collider b) p, string message)
