@@ -2209,6 +2209,7 @@ public class _UI_pizza : MonoBehaviour
         _obj_msg1.SetActive(true);
 
         //1枚目予算算出
+        _yosan1 = 0;
         if (_master_script._order1_dough == 1) { _yosan1 = 30; }
         if (_master_script._order1_dough == 2) { _yosan1 = 40; }
         if (_master_script._order1_dough == 3) { _yosan1 = 70; }
@@ -2220,6 +2221,7 @@ public class _UI_pizza : MonoBehaviour
         _yosan1 = _yosan1 + _master_script._order1_v1 * 20 + _master_script._order1_v2 * 20 + _master_script._order1_v3 * 10 + _master_script._order1_v4 * 20 + _master_script._order1_v5 * 15 + _master_script._order1_v6 * 10 + _master_script._order1_v7 * 10 + _master_script._order1_v8 * 50;
 
         //2枚目予算算出
+        _yosan2 = 0;
         if (_master_script._order2_dough == 1) { _yosan2 = 30; }
         if (_master_script._order2_dough == 2) { _yosan2 = 40; }
         if (_master_script._order2_dough == 3) { _yosan2 = 70; }
