@@ -107,6 +107,7 @@ public class _body : MonoBehaviour
                 if (Mathf.Abs(_sokudo_suihei) > 1f && _bike_script._input_brake.IsPressed())
                 {
                     _yoyaku_shake = 1;
+                    _state_chakuchi = 0;
                 }
                 //強着地シェイク
                 else if (_state_chakuchi > 40)
@@ -118,6 +119,7 @@ public class _body : MonoBehaviour
                 else
                 {
                     _type = 1;
+                    _state_chakuchi = 0;
                 }
             }
             else
