@@ -119,6 +119,10 @@ public class _camera_higai : MonoBehaviour
 			}
 
 			// ゲームスタート
+			if(_state == 6)
+			{
+				_state = 10;
+			}
 			if(_state == 10)
 			{
 				// Once state passes 10 it is never 10 again, so the start signal is sent only
