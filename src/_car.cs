@@ -237,8 +237,8 @@ public class _car : MonoBehaviour
 
                 // The turn is spread over the leg by step size over leg length. Example: _speed
                 // 0.5 on a 50-unit leg closes 1% of the remaining angle each frame.
-                _kakudo_x_speed = ( ( _kakudo_x_mokuhyo - _kakudo_x ) * ( _speed / _kyori ) );
-                _kakudo_y_speed = ( ( _kakudo_y_mokuhyo - _kakudo_y ) * ( _speed / _kyori ) );
+                _kakudo_x_speed = ( Mathf.DeltaAngle( _kakudo_x, _kakudo_x_mokuhyo ) * ( _speed / _kyori ) );
+                _kakudo_y_speed = ( Mathf.DeltaAngle( _kakudo_y, _kakudo_y_mokuhyo ) * ( _speed / _kyori ) );
                 _kakudo_x = _kakudo_x + _kakudo_x_speed;
                 _kakudo_y = _kakudo_y + _kakudo_y_speed;
 
