@@ -93,7 +93,7 @@ public class _driver_hantei : MonoBehaviour
                     _syototsu();
                 }
                 //目標方向とX軸が一定以上なくなったら転倒
-                if (Mathf.Abs(_bike_script._rot_x) > 90f && Mathf.Abs(_bike_script._rot_x) < 270f)
+                else if (Mathf.Abs(_bike_script._rot_x) > 90f && Mathf.Abs(_bike_script._rot_x) < 270f)
                 {
                     _syototsu();
                 }
