@@ -27,11 +27,12 @@ public class _hyoki_mariage : MonoBehaviour
 
 
     /// <summary>
-    /// Hides all hints on enable. _ninshiki_sousa is not reset here, so the hints stay hidden until
-    /// _sousa changes.
+    /// Hides all hints on enable. _ninshiki_sousa is reset here, so the next Update rebuilds the
+    /// hints for the current _sousa.
     /// </summary>
     private void OnEnable()
     {
+        _ninshiki_sousa = -1;
         _obj1.SetActive(false);
         _obj2.SetActive(false);
         _obj3.SetActive(false);
