@@ -1489,7 +1489,7 @@ public class _master : MonoBehaviour
 		_star_day4_lisa = ES3.Load<int>("_star_day4_lisa", 0);
 		_star_day5_lisa = ES3.Load<int>("_star_day5_lisa", 0);
 		_week = ES3.Load<int>("_week", 0);
-		_day = ES3.Load<int>("_day", 1);
+		_day = ES3.Load<int>("_day", 5);
 		_sentakushi1 = ES3.Load<int>("_sentakushi1", 1);
 		_sentakushi2 = ES3.Load<int>("_sentakushi2", 2);
 		_sentakushi3 = ES3.Load<int>("_sentakushi3", 3);
