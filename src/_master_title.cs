@@ -73,6 +73,8 @@ public class _master_title : MonoBehaviour
         {
             _week = 1;
             _day = 1;
+            ES3.Save<int>("_week", _week);
+            ES3.Save<int>("_day", _day);
             _save();
         }
     }

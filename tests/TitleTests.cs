@@ -38,6 +38,17 @@ public class TitleTests
     }
 
     [Fact]
+    public void AWeekPastTheFourthIsSavedAsWeekOneDayOneSoTheActionSceneLoadsThat()
+    {
+        Progress(8, 5, 2);
+        Game.Start("enter@200", "enter@210");
+        Game.RunTo(310);
+        Assert.Equal("action", Player.sceneName);
+        var master = Game.Find<_master>();
+        Assert.Equal((1, 1), (master._week, master._day));
+    }
+
+    [Fact]
     public void FirstStartAsksTheDifficultyCancelGoesBackAndHardIsSaved()
     {
         Game.NewSave();
