@@ -662,7 +662,7 @@ public class _recipe : MonoBehaviour
                 "配料" + "\n" + " " + (6 + _random).ToString("0") + "马苏里拉奶酪" + "\n *" + (6 + _random).ToString("0") + "*虾" + "\n " + (3 - _random).ToString("0") + "*鱿鱼" + "\n " + (3 + _random).ToString("0") + "*扇贝";
         }
 
-        // The stored s1, s2 and s3 follow this block's offsets: 6 + _random, 3 + _random and 3 -
+        // The stored s1, s2 and s3 follow this block's offsets: 6 + _random, 3 - _random and 3 +
         // _random.
         if (_number == 1)
         {
@@ -670,8 +670,8 @@ public class _recipe : MonoBehaviour
             _master_script._order1_sauce = 7;
             _master_script._order1_c1 = 6 + _random;
             _master_script._order1_s1 = 6 + _random;
-            _master_script._order1_s2 = 3 + _random;
-            _master_script._order1_s3 = 3 - _random;
+            _master_script._order1_s2 = 3 - _random;
+            _master_script._order1_s3 = 3 + _random;
         }
         if (_number == 2)
         {
@@ -679,8 +679,8 @@ public class _recipe : MonoBehaviour
             _master_script._order2_sauce = 7;
             _master_script._order2_c1 = 6 + _random;
             _master_script._order2_s1 = 6 + _random;
-            _master_script._order2_s2 = 3 + _random;
-            _master_script._order2_s3 = 3 - _random;
+            _master_script._order2_s2 = 3 - _random;
+            _master_script._order2_s3 = 3 + _random;
         }
     }
 

@@ -187,6 +187,23 @@ public class PizzaTests
     }
 
     [Fact]
+    public void TheSeafoodCardAndTheOrderItStoresAgreeOnTheSquidAndTheScallop()
+    {
+        var p = Order(2, "_sentakushi2", 205); // customer 205: a seafood pizza
+        var master = Game.Find<_master>();
+        Game.PressUntil("enter", () => p._state == 4);
+        var card = Player.Objects().Select(g => g.GetComponent<_recipe>()).First(r => r != null && r._number == 1);
+        while (master._order1_s1 == 6)        // an offset of 0 hides the fault: the card draws again when enabled again
+        {
+            card.gameObject.SetActive(false);
+            card.gameObject.SetActive(true);
+        }
+        Assert.Contains($"{master._order1_s2}* Squid\n", card._txt.text);
+        Assert.EndsWith($"{master._order1_s3}* Scallop", card._txt.text);
+        NoExceptions();
+    }
+
+    [Fact]
     public void ChicagoDoughIsChargedAndSkipsToToppingsThenTheSauceIsChargedAndTheMoneySettled()
     {
         var p = Order(1, "_money", 100);
