@@ -32,6 +32,7 @@ public class _star : MonoBehaviour
         _obj_star4.SetActive(false);
         _obj_star5.SetActive(false);
         _obj_stamp.SetActive(false);
+        _obj_stamp_angry.SetActive(false);
         _time = 0;
     }
 
