@@ -101,11 +101,11 @@ public class _human : MonoBehaviour {
 			}
 			if (_state == 1) {
 				// Eases 1/5 of the remaining angle per frame while turning, 1/15 while running.
-				_angle_body += (_angle_body_mokuhyo - _angle_body) / 5;
+				_angle_body += Mathf.DeltaAngle (_angle_body, _angle_body_mokuhyo) / 5;
 				gameObject.transform.localEulerAngles = new Vector3 (0, _angle_body, 0);
 			}
 			if (_state == 2 || _state == 3) {
-				_angle_body += (_angle_body_mokuhyo - _angle_body) / 15;
+				_angle_body += Mathf.DeltaAngle (_angle_body, _angle_body_mokuhyo) / 15;
 				gameObject.transform.localEulerAngles = new Vector3 (0, _angle_body, 0);
 				// Degrees to radians; movement follows the target heading, not the current body
 				// angle.
