@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Delivery, the review and the week's results, from the program's start with keys (issues 6, 4 and 9).</summary>
+/// <summary>Delivery, the review and the week's results, from the program's start with keys.</summary>
 public class DeliveryTests
 {
     /// <summary>A save on the day given with the orders open (stars of days 1-4 for both sides, two

@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>The delivery drive, from the program's start with keys (issue 6).</summary>
+/// <summary>The delivery drive, from the program's start with keys.</summary>
 public class DriveTests
 {
     // From the title (progress saved: week 1, day 2) through the morning talk, the morning menu's

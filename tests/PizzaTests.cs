@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Pizza making and the food shop, from the program's start with keys (issue 5).</summary>
+/// <summary>Pizza making and the food shop, from the program's start with keys.</summary>
 public class PizzaTests
 {
     // From the title (progress saved) into the action scene's morning: the talk is closed at 520.
