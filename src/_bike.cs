@@ -806,17 +806,17 @@ public class _bike : MonoBehaviour
             {
                 if (_sokudo3.z > 0)
                 {
-                    _angle_sokudo = Mathf.Atan(_sokudo3.x / _sokudo3.z) / 0.017453292f;
+                    _angle_sokudo = Mathf.Atan(_sokudo3.x / _sokudo3.z) * Mathf.Rad2Deg;
                 }
                 else
                 {
                     if (_sokudo3.x < 0)
                     {
-                        _angle_sokudo = -180 + Mathf.Atan(_sokudo3.x / _sokudo3.z) / 0.017453292f;
+                        _angle_sokudo = -180 + Mathf.Atan(_sokudo3.x / _sokudo3.z) * Mathf.Rad2Deg;
                     }
                     else
                     {
-                        _angle_sokudo = 180 + Mathf.Atan(_sokudo3.x / _sokudo3.z) / 0.017453292f;
+                        _angle_sokudo = 180 + Mathf.Atan(_sokudo3.x / _sokudo3.z) * Mathf.Rad2Deg;
                     }
                 }
             }

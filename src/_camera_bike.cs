@@ -58,7 +58,7 @@ public class _camera_bike : MonoBehaviour
         _takasa_kijun = -1.5f;
 
         //  カメラの回転ブレ対策     
-        _hosei = new Vector3(_kyori * Mathf.Sin(_bike_script._angle_sokudo * 0.017453292f), _takasa, _kyori * Mathf.Cos(_bike_script._angle_sokudo * 0.017453292f));
+        _hosei = new Vector3(_kyori * Mathf.Sin(_bike_script._angle_sokudo * Mathf.Deg2Rad), _takasa, _kyori * Mathf.Cos(_bike_script._angle_sokudo * Mathf.Deg2Rad));
     }
 
     // Update is called once per frame
@@ -211,16 +211,16 @@ public class _camera_bike : MonoBehaviour
         //  バイクに追従
         if (_bike_script._dead <= 3)
         {//  故障した瞬間以外は追従
-            _hosei = new Vector3(_kyori * Mathf.Sin(_angle_sokudo * 0.017453292f) + _bure, _takasa + _bure + _bure2, _kyori * Mathf.Cos(_angle_sokudo * 0.017453292f) + _bure);
+            _hosei = new Vector3(_kyori * Mathf.Sin(_angle_sokudo * Mathf.Deg2Rad) + _bure, _takasa + _bure + _bure2, _kyori * Mathf.Cos(_angle_sokudo * Mathf.Deg2Rad) + _bure);
             // While _dead is 1 the shake is left out of the offset, so the view of the rider stays
             // steady.
             if (_bike_script._dead == 1)
             {
-                _hosei = new Vector3(_kyori * Mathf.Sin(_angle_sokudo * 0.017453292f), _takasa, _kyori * Mathf.Cos(_angle_sokudo * 0.017453292f));
+                _hosei = new Vector3(_kyori * Mathf.Sin(_angle_sokudo * Mathf.Deg2Rad), _takasa, _kyori * Mathf.Cos(_angle_sokudo * Mathf.Deg2Rad));
             }
             else
             {
-                _hosei = new Vector3(_kyori * Mathf.Sin(_angle_sokudo * 0.017453292f) + _bure, _takasa + _bure + _bure2, _kyori * Mathf.Cos(_angle_sokudo * 0.017453292f) + _bure);
+                _hosei = new Vector3(_kyori * Mathf.Sin(_angle_sokudo * Mathf.Deg2Rad) + _bure, _takasa + _bure + _bure2, _kyori * Mathf.Cos(_angle_sokudo * Mathf.Deg2Rad) + _bure);
             }
 
             // Each step covers a tenth of the remaining gap to target minus offset. Example: a 1.0

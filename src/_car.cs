@@ -296,28 +296,27 @@ public class _car : MonoBehaviour
 
 
         // Pitch in degrees, negated because Unity's positive x rotation tips the nose down.
-        // 57.29578 converts radians to degrees.
-        _kakudo_x_mokuhyo = ( Mathf.Atan( ( _y / _kyori_suihei ) ) * 57.29578f ) * -1f;
+        _kakudo_x_mokuhyo = ( Mathf.Atan( ( _y / _kyori_suihei ) ) * Mathf.Rad2Deg ) * -1f;
 
         //-
 
         if( _x >= 0f && _z >= 0f )
         {
-            _kakudo_y_mokuhyo = Mathf.Atan( ( Mathf.Abs( _x ) / Mathf.Abs( _z ) ) ) * 57.29578f;
+            _kakudo_y_mokuhyo = Mathf.Atan( ( Mathf.Abs( _x ) / Mathf.Abs( _z ) ) ) * Mathf.Rad2Deg;
         }
         else if( _x >= 0f && _z <= 0f )
         {
-            _kakudo_y_mokuhyo = Mathf.Atan( ( Mathf.Abs( _z ) / Mathf.Abs( _x ) ) ) * 57.29578f;
+            _kakudo_y_mokuhyo = Mathf.Atan( ( Mathf.Abs( _z ) / Mathf.Abs( _x ) ) ) * Mathf.Rad2Deg;
             _kakudo_y_mokuhyo = _kakudo_y_mokuhyo + 90f;
         }
         else if( _x <= 0f && _z <= 0f )
         {
-            _kakudo_y_mokuhyo = Mathf.Atan( ( Mathf.Abs( _x ) / Mathf.Abs( _z ) ) ) * 57.29578f;
+            _kakudo_y_mokuhyo = Mathf.Atan( ( Mathf.Abs( _x ) / Mathf.Abs( _z ) ) ) * Mathf.Rad2Deg;
             _kakudo_y_mokuhyo = _kakudo_y_mokuhyo + 180f;
         }
         else if( _x <= 0f && _z >= 0f )
         {
-            _kakudo_y_mokuhyo = Mathf.Atan( ( Mathf.Abs( _z ) / Mathf.Abs( _x ) ) ) * 57.29578f;
+            _kakudo_y_mokuhyo = Mathf.Atan( ( Mathf.Abs( _z ) / Mathf.Abs( _x ) ) ) * Mathf.Rad2Deg;
             _kakudo_y_mokuhyo = _kakudo_y_mokuhyo + 270f;
         }
     }

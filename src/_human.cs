@@ -109,8 +109,8 @@ public class _human : MonoBehaviour {
 				gameObject.transform.localEulerAngles = new Vector3 (0, _angle_body, 0);
 				// Degrees to radians; movement follows the target heading, not the current body
 				// angle.
-				_x += _speed * Mathf.Sin (_angle_body_mokuhyo * .0174532925f);
-				_z += _speed * Mathf.Cos (_angle_body_mokuhyo * .0174532925f);
+				_x += _speed * Mathf.Sin (_angle_body_mokuhyo * Mathf.Deg2Rad);
+				_z += _speed * Mathf.Cos (_angle_body_mokuhyo * Mathf.Deg2Rad);
 				gameObject.transform.localPosition = new Vector3 (_pos2.x + _x, _pos2.y, _pos2.z + _z);
 			}
 		}
@@ -125,9 +125,9 @@ public class _human : MonoBehaviour {
 			// Atan covers only half the circle, so 180 is added when the bike is on the far z
 			// side; results are wrapped into -180..180.
 			if (_tr_bike.position.z < gameObject.transform.position.z) {
-				_angle_bike = Mathf.Atan ((gameObject.transform.position.x - _tr_bike.position.x) / (gameObject.transform.position.z - _tr_bike.position.z)) * 57.29578f + 180;
+				_angle_bike = Mathf.Atan ((gameObject.transform.position.x - _tr_bike.position.x) / (gameObject.transform.position.z - _tr_bike.position.z)) * Mathf.Rad2Deg + 180;
 			} else {
-				_angle_bike = Mathf.Atan ((gameObject.transform.position.x - _tr_bike.position.x) / (gameObject.transform.position.z - _tr_bike.position.z)) * 57.29578f;
+				_angle_bike = Mathf.Atan ((gameObject.transform.position.x - _tr_bike.position.x) / (gameObject.transform.position.z - _tr_bike.position.z)) * Mathf.Rad2Deg;
 			}
 			if (_angle_bike > 180) {
 				_angle_bike -= 360;
