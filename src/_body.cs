@@ -45,8 +45,8 @@ public class _body : MonoBehaviour
 
                 if(_master_script._try == 1)
                 {
-                    // Only the try-1 counts decide the factor on every try: 4 or more crashes give
-                    // 1, 1 to 3 give 0.5, none gives 0.25.
+                    // The current try's counts decide the factor: 4 or more crashes give 1, 1 to 3
+                    // give 0.5, none gives 0.25.
                     if(_master_script._ziko1_1 + _master_script._ziko1_2 >= 4)
                     {
                         _hosei_futa = 1f;
@@ -62,11 +62,11 @@ public class _body : MonoBehaviour
                 }
                 else if (_master_script._try == 2)
                 {
-                    if (_master_script._ziko1_1 + _master_script._ziko1_2 >= 4)
+                    if (_master_script._ziko2_1 + _master_script._ziko2_2 >= 4)
                     {
                         _hosei_futa = 1f;
                     }
-                    else if (_master_script._ziko1_1 + _master_script._ziko1_2 >= 1)
+                    else if (_master_script._ziko2_1 + _master_script._ziko2_2 >= 1)
                     {
                         _hosei_futa = 0.5f;
                     }
@@ -77,11 +77,11 @@ public class _body : MonoBehaviour
                 }
                 else if (_master_script._try == 3)
                 {
-                    if (_master_script._ziko1_1 + _master_script._ziko1_2 >= 4)
+                    if (_master_script._ziko3_1 + _master_script._ziko3_2 >= 4)
                     {
                         _hosei_futa = 1f;
                     }
-                    else if (_master_script._ziko1_1 + _master_script._ziko1_2 >= 1)
+                    else if (_master_script._ziko3_1 + _master_script._ziko3_2 >= 1)
                     {
                         _hosei_futa = 0.5f;
                     }

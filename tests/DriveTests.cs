@@ -115,6 +115,22 @@ public class DriveTests
     }
 
     [Fact]
+    public void ACrashOnTheSecondTryAfterACleanFirstTryShakesTheLidAsACrashedRideDoes()
+    {
+        // The pause menu's retry (3) starts try 2 with no crash on try 1, then lean tips the bike.
+        var (master, _) = FreeDrive("escape@700", "downArrow@710", "enter@720", "d@800+70");
+        var lid = Game.Find<_futa>();
+        Game.RunTo(930);
+        Assert.Equal(2, master._try);
+        Assert.Equal(0, master._ziko1_1 + master._ziko1_2);
+        Assert.Equal(2, master._ziko2_1 + master._ziko2_2);
+        float speed = lid._sokudo;
+        Game.Find<_body>()._shake2();         // a hard shake pushes the lid by 10 × the crash factor
+        Assert.Equal(5f, lid._sokudo - speed);  // 1 to 3 crashes on this try: 0.5
+        NoDriveExceptions();
+    }
+
+    [Fact]
     public void PauseStopsTimeAndTheMapViewCirclesThenTheRideGoesOn()
     {
         var (master, bike) = FreeDrive("escape@720", "downArrow@740", "downArrow@750", "enter@760", "enter@800", "escape@820");
